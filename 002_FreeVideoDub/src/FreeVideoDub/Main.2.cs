@@ -1,0 +1,261 @@
+using DVDVideoSoft.AppFx;
+using DVDVideoSoft.Resources;
+using DVDVideoSoft.Presets;
+using DVDVideoSoft.Utils;
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using DVDVideoSoft.Controls;
+using DVDVideoSoft.DialogForms;
+using DVDVideoSoft.AppFxApi;
+
+namespace FreeVideoDub
+{
+    public partial class Main : DvsMain
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Do()
+        {
+            // Answering Yes keeps HJ8TT7TCQD and the existing file is written over. Any other
+            // answer switches to a name with an index appended.
+            if (FileExists(HJ8TT7TCQD))
+            {
+                if (ShowMessageBox(FormatText(StringResources.OverWriteIfExistsQuestion, HJ8TT7TCQD), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    HJ8TT7TCQD = FileUtils.AppendIndexToFileName(HJ8TT7TCQD);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SaveConfig()
+        {
+            Log.Info(StringLookup.Messages.GetString(1570));
+            SettingsManager sm = SettingsManager.GetInstance(GetProvider());
+            sm.SetProperty(SettingsManager.PN.MainWindowLeftPos.ToString(), GetControlLeft(this));
+            sm.SetProperty(SettingsManager.PN.MainWindowTopPos.ToString(), GetControlTop(this));
+            sm.SetProperty(SettingsManager.PN.MainWindowWidth.ToString(), GetControlWidth(this));
+            sm.SetProperty(SettingsManager.PN.MainWindowHeight.ToString(), GetControlHeight(this));
+            sm.SetProperty(SettingsManager.PN.NeedSaveToAVI.ToString(), AWlTETwv78);
+            sm.SetProperty(Defs.PN.InputFolder.ToString(), GetInputFolder());
+            // All values are set first and then written in one Save call.
+            sm.Save();
+
+            Log.Info(StringLookup.Messages.GetString(1616));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action1Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(1662));
+            RunAction1();
+            Log.Info(StringLookup.Messages.GetString(1704));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action2Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(1746));
+            RunAction2();
+            Log.Info(StringLookup.Messages.GetString(1786));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void PreviousFrameButton_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(1826));
+            // The timer skips a paused player unless BntTjHIfb1 is set, so the position is copied
+            // here at once and the flag keeps later ticks in sync.
+            PlayerPreviousFrame(kPIlNLoHyb);
+            NqClMO4qCy.Position = GetMediaPosition();
+            BntTjHIfb1 = true;
+            Log.Info(StringLookup.Messages.GetString(1866));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void NextFrameButton_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(1906));
+            // Same as the previous-frame step: sync now and set BntTjHIfb1 so a paused player
+            // still moves NqClMO4qCy.
+            PlayerNextFrame(kPIlNLoHyb);
+            NqClMO4qCy.Position = GetMediaPosition();
+            BntTjHIfb1 = true;
+            Log.Info(StringLookup.Messages.GetString(1946));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void StartPalyback()
+        {
+            Log.Info(StringLookup.Messages.GetString(1986));
+            Log.Info(StringLookup.Messages.GetString(2022));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void PreparePlayback()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void ReleasePlayback()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void StopPlayback()
+        {
+            Log.Info(StringLookup.Messages.GetString(2058));
+            Log.Info(StringLookup.Messages.GetString(2092));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void PlayButton_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2126));
+            StartPlayerPlayback(kPIlNLoHyb);
+            Log.Info(StringLookup.Messages.GetString(2166));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void PauseButton_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2206));
+            PausePlayer(kPIlNLoHyb);
+            Log.Info(StringLookup.Messages.GetString(2248));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void PlayerTimer_Tick(object sender, EventArgs e)
+        {
+            SetControlText(ULGTwcJ6uY, FormatTime(GetPlayerPosition(kPIlNLoHyb)));
+            SetControlText(wT8TZLnmRZ, FormatTime(GetPlayerDuration(kPIlNLoHyb)));
+
+            // NqClMO4qCy follows playback only while the player runs and KjaTMg4HBx is clear. A
+            // paused player moves it only through BntTjHIfb1 below.
+            if (!KjaTMg4HBx && !IsPlayerPaused(kPIlNLoHyb))
+            {
+                NqClMO4qCy.Position = GetMediaPosition();
+            }
+
+            // This method never clears BntTjHIfb1, so once a frame step sets it, every later tick
+            // copies the media position, even while paused.
+            if (BntTjHIfb1)
+            {
+                NqClMO4qCy.Position = GetMediaPosition();
+            }
+
+            // This is a one-shot request. It takes the current player position as the range end,
+            // refreshes labels and selection, then clears the flag so later ticks keep that end.
+            if (LulTduB33J)
+            {
+                vn9Txrrf92 = (ulong)GetPlayerPosition(kPIlNLoHyb);
+                UpdateRangeLabels();
+                UpdateSelection();
+                LulTduB33J = false;
+            }
+
+            // The flag is cleared before pausing, so this stop happens once per request. It is
+            // checked only on ticks, so the pause lands on the first tick past vn9Txrrf92 and can
+            // overrun it by up to one timer interval.
+            if (!IsPlayerPaused(kPIlNLoHyb) && yyfTr8B7PX && GetPlayerPosition(kPIlNLoHyb) > vn9Txrrf92)
+            {
+                yyfTr8B7PX = false;
+                PausePlayer(kPIlNLoHyb);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void UpdateRangeLabels()
+        {
+            NqClMO4qCy.RangeFrom = ToRangeValue(zd7TNQVeV4);
+            NqClMO4qCy.RangeTo = ToRangeValue(vn9Txrrf92);
+            SetControlText(WlrTn3Shpo, FormatTime(zd7TNQVeV4));
+            SetControlText(QxiT88g8Kv, FormatTime(vn9Txrrf92));
+            // The length is end minus start, e.g. 12000 - 5000 gives 7000. vn9Txrrf92 is unsigned,
+            // so the start must not exceed the end or the difference wraps to a huge value.
+            SetControlText(NtYTmbuOC7, FormatTime(vn9Txrrf92 - zd7TNQVeV4));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action3Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2290));
+            RunAction3();
+            Log.Info(StringLookup.Messages.GetString(2336));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action4Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2382));
+            RunAction4();
+            Log.Info(StringLookup.Messages.GetString(2430));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void UpdateSelectionButton_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2478));
+            UpdateSelection();
+            Log.Info(StringLookup.Messages.GetString(2526));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action5Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2574));
+            RunAction5();
+            Log.Info(StringLookup.Messages.GetString(2626));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action6Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2678));
+            RunAction6();
+            Log.Info(StringLookup.Messages.GetString(2736));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Action7Button_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2794));
+            RunAction7();
+            Log.Info(StringLookup.Messages.GetString(2850));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void PreviewMenuButton_Click(object sender, EventArgs e)
+        {
+            // An x of 0 and the control's own height put the menu under wEpTeKTo2J's left edge,
+            // e.g. a 24-pixel-tall control gives (0, 24).
+            ShowDropDownAt(sLvlACiOoW, wEpTeKTo2J, 0, ReadControlHeight(wEpTeKTo2J));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void AllModeMenuItem_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(2906));
+            // This only records the mode and nothing is refreshed here. It takes effect wherever
+            // BGhTpFwvOD is next read.
+            BGhTpFwvOD = SelectionMode.All;
+            Log.Info(StringLookup.Messages.GetString(2966));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void FromCursorModeMenuItem_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(3026));
+            BGhTpFwvOD = SelectionMode.FromCursor;
+            Log.Info(StringLookup.Messages.GetString(3092));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SelectionModeMenuItem_Click(object sender, EventArgs e)
+        {
+            Log.Info(StringLookup.Messages.GetString(3158));
+            BGhTpFwvOD = SelectionMode.Selection;
+            Log.Info(StringLookup.Messages.GetString(3220));
+        }
+    }
+}

@@ -1,0 +1,254 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using AlnoZa.AppFx;
+using AlnoZa.AppFxApi;
+using AlnoZa.CDVSMediaPlayer;
+using AlnoZa.Controls;
+using AlnoZa.Presets;
+using AlnoZa.Resources;
+using AlnoZa.Utils;
+
+namespace FreeVideoDub
+{
+	public partial class Main : DvsMain
+	{
+		private void SetToolTips()
+		{
+			uPt8vig6QCROHkPGnE(toolTip);
+			toolTip.SetToolTip(goToBeginButton, string.Format(StringLookup.Messages.slyjACeXUP(300), StringResources.GoToBegin));
+			toolTip.SetToolTip(togglePlayButton, string.Format(StringLookup.Messages.slyjACeXUP(324), eea7E0UII3QTUkLlbB()));
+			toolTip.SetToolTip(vNUTO2LYby, string.Format(StringLookup.Messages.slyjACeXUP(360), Swi4UCnbiPEDmSCJCi()));
+			toolTip.SetToolTip(previousFrameButton, string.Format(StringLookup.Messages.slyjACeXUP(396), StringResources.PreviousFrame));
+			toolTip.SetToolTip(nextFrameButton, string.Format(StringLookup.Messages.slyjACeXUP(430), StringResources.NextFrame));
+			toolTip.SetToolTip(goToEndButton, string.Format(StringLookup.Messages.slyjACeXUP(466), StringResources.GoToEnd));
+			toolTip.SetToolTip(scanPrevButton, string.Format(StringLookup.Messages.slyjACeXUP(488), StringResources.ScanPrevScene));
+			toolTip.SetToolTip(scanNextButton, string.Format(StringLookup.Messages.slyjACeXUP(506), StringResources.ScanNextScene));
+			toolTip.SetToolTip(sensitivityLabel, StringResources.Sensitivity);
+			toolTip.SetToolTip(trimLeftButton, string.Format(StringLookup.Messages.slyjACeXUP(524), StringResources.TrimLeft));
+			toolTip.SetToolTip(trimRightButton, string.Format(StringLookup.Messages.slyjACeXUP(542), StringResources.TrimRight));
+			toolTip.SetToolTip(playSelectionButton, string.Format(StringLookup.Messages.slyjACeXUP(560), StringResources.PlaySelection));
+			toolTip.SetToolTip(clearSelectionButton, string.Format(StringLookup.Messages.slyjACeXUP(598), StringResources.ClearSelection));
+			toolTip.SetToolTip(goToStartSelectionButton, string.Format(StringLookup.Messages.slyjACeXUP(616), StringResources.GoToStartSel));
+			toolTip.SetToolTip(goToEndSelectionButton, string.Format(StringLookup.Messages.slyjACeXUP(646), StringResources.GoToEndSel));
+			toolTip.SetToolTip(deleteButton, string.Format(StringLookup.Messages.slyjACeXUP(676), StringResources.Delete));
+			toolTip.SetToolTip(undoButton, string.Format(StringLookup.Messages.slyjACeXUP(698), StringResources.Undo));
+			toolTip.SetToolTip(redoButton, string.Format(StringLookup.Messages.slyjACeXUP(726), StringResources.Redo));
+			toolTip.SetToolTip(shortcutsButton, StringResources.SeeShortcuts);
+			toolTip.SetToolTip(browseButton, StringResources.OpenFile);
+			toolTip.SetToolTip(outputFileButton, StringResources.OutputFile);
+			toolTip.SetToolTip(WlrTn3Shpo, StringResources.StartSelectionPosition);
+			toolTip.SetToolTip(endSelectionLabel, StringResources.EndSelectionPosition);
+			toolTip.SetToolTip(NtYTmbuOC7, StringResources.SelectionDuration);
+			toolTip.SetToolTip(cursorPositionLabel, StringResources.CursorPosition);
+			toolTip.SetToolTip(totalDurationLabel, StringResources.TotalDuration);
+		}
+
+		private void MainFormLoad(object sender, EventArgs e)
+		{
+			if (Log.IsTraceEnabled)
+			{
+				Log.Trace(StringLookup.Messages.slyjACeXUP(766));
+			}
+			locMgr.ApplyCultureForAll(null);
+			ayFvaxk7K0kZyH2VH5(backgroundWorker);
+			PathBox.Text = OutputPath;
+			if (Log.IsTraceEnabled)
+			{
+				Log.Trace(StringLookup.Messages.slyjACeXUP(796));
+			}
+			DV9mS4uMS();
+			// The working directory is switched to the shared library folder only while the media
+			// player initializes, then restored below; an empty library path leaves it unchanged.
+			string currentDirectory = Directory.GetCurrentDirectory();
+			string libraryPath = FileUtils.GetDvsPath(FileUtils.DvsFolderType.CommonLib);
+			try
+			{
+				if (libraryPath != "")
+				{
+					Directory.SetCurrentDirectory(libraryPath);
+				}
+				AGXo0Jq3GLJGikLpeG(mediaPlayer, StringLookup.Messages.slyjACeXUP(826));
+			}
+			catch (DVSMediaException ex)
+			{
+				QKMSM1lfCPw4JfXipi(ex.Message);
+				yaCUvaOSYKOuw8u09m();
+			}
+			catch (Exception ex2)
+			{
+				QKMSM1lfCPw4JfXipi(ex2.Message);
+				yaCUvaOSYKOuw8u09m();
+			}
+			// Restore runs after both catch blocks, so the original directory comes back whether
+			// or not initialization threw.
+			Directory.SetCurrentDirectory(currentDirectory);
+			OpenFolderLink.Text = T0D3jeSwFu12Hx8Qyw();
+			// DPI scaling is initialized once, on the first load only.
+			if (!dpiScaler.Initialized)
+			{
+				dpiScaler.Init(this);
+				dpiScaler.AdjustOnDpiChange();
+			}
+		}
+
+		private void ConfirmFormClosing(object sender, FormClosingEventArgs e)
+		{
+			// Only asks when work is pending; declining cancels the close and skips the cleanup
+			// and base handling below.
+			if (jLsIfM7B46())
+			{
+				if (MessageBox.Show(StringResources.CloseQuestion, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				{
+					e.Cancel = true;
+					return;
+				}
+				ti7XeoHTUvX5CnbS1e();
+			}
+			// Reached either with nothing pending or after the user confirmed, so closing always
+			// proceeds from here.
+			e.Cancel = false;
+			PBY3NJG8c();
+			base.OnFormClosing(sender, e);
+		}
+
+		private void MainFormClosed(object sender, FormClosedEventArgs e)
+		{
+		}
+
+		private void HandleDragEnter(object sender, DragEventArgs e)
+		{
+		}
+
+		private void HandleDragDrop(object sender, DragEventArgs e)
+		{
+		}
+
+		private void CheckCodecSupport(object sender, EventArgs e)
+		{
+			// The registry flag defaults to 0 when absent, so the codec warning appears once per
+			// registry key and never again after 1 is written.
+			int warningShown = Regedit.ReadInt(false, Programs.GetRegKey(appAsmName), codecFlagName, 0);
+			if (warningShown == 0)
+			{
+				HNScnkEwvVvRuE3vjv(StringResources.VideoDubNotSupportSomeCodecs, LM00ouj0o9qXDk3q35());
+				// The flag is written only after the warning call returns, so an exception while
+				// showing it leaves the warning pending for next time.
+				Regedit.WriteValue(false, Programs.GetRegKey(appAsmName), codecFlagName, 1);
+			}
+		}
+
+		private void HelpRequested(object sender, HelpEventArgs hlpevent)
+		{
+			OnHelpRequested();
+		}
+
+		private void OnOpenFileClick(object sender, EventArgs e)
+		{
+			Log.Info(StringLookup.Messages.slyjACeXUP(866));
+			// Without a current input file the dialog starts in the user's video folder; otherwise
+			// it starts beside that file.
+			if (string.IsNullOrEmpty(BNVIhhe5xA()))
+			{
+				openFileDialog.InitialDirectory = FileUtils.GetMyVideoFolderPath();
+			}
+			else
+			{
+				openFileDialog.InitialDirectory = Path.GetDirectoryName(BNVIhhe5xA());
+			}
+			// The file is loaded only if the dialog was accepted and the selected path passes the
+			// check; LoadVideo's return code is ignored here.
+			if (openFileDialog.ShowDialog(this) == DialogResult.OK && apQxByf42(openFileDialog.FileName))
+			{
+				LoadVideo(openFileDialog.FileName);
+			}
+			Log.Info(StringLookup.Messages.slyjACeXUP(906));
+		}
+
+		private Preset CreateDefaultPreset()
+		{
+			Preset preset = new Preset();
+			pDQHgoP9UsgkFUewmW(preset, 1);
+			Xw4OaXZpRssKRb2331(preset, 0);
+			go4C6UzaLdBbwpdk3H(preset, 0);
+			eivZEBFDqJr8yKLageI(preset, 0);
+			qO7LwaFFWBuDINi31LB(preset, 22);
+			OZTdXmFQS5BAmDwnDUR(preset, 1);
+			L2P9EXFm6usuUFeo2En(preset, 0);
+			aBjIKvF4mst6LK8TtWn(preset, 0);
+			ixKRleFfoYRgIH7kgDa(preset, 0);
+			return preset;
+		}
+
+		private string GetUniqueFileName(string filePath)
+		{
+			string result = (string)Iy6sKO3WRHereh9OaS(filePath, StringLookup.Messages.slyjACeXUP(946));
+			// Only one index is appended; whether that name is itself free depends on
+			// FileUtils.AppendIndexToFileName.
+			if (File.Exists(result))
+			{
+				result = FileUtils.AppendIndexToFileName(result);
+			}
+			return result;
+		}
+
+		private int LoadVideo(string filePath)
+		{
+			try
+			{
+				MrY4ZSFCgK9Vi3DQDpT(mediaPlayer);
+				ciZLtxFNT4GiXB9Yxn6(mediaPlayer, filePath);
+			}
+			catch (DVSMediaException ex)
+			{
+				// Error code 25 returns -2 without clearing the name box or showing a message,
+				// unlike every other media failure, which returns -1.
+				if (xvhjrmF7bbJsvg7CKx9(ex) == 25ul)
+				{
+					return -2;
+				}
+				NameBox.Text = "";
+				cCyunjFtJTB6Keh8dll(mediaPlayer);
+				QKMSM1lfCPw4JfXipi(string.Format(StringResources.CannotOpenVideo, filePath));
+				return -1;
+			}
+			// These updates run only after the player opened the file; failure paths return before
+			// touching the duration or trim controls.
+			ylcIiL2fOx();
+			NameBox.Text = filePath;
+			totalDurationLabel.Text = iiCdyt2Ad((long)y4FZwccSnY68v8a519(mediaPlayer));
+			// The trim selector's range is set in pixels from the control's width rather than from
+			// the video duration.
+			TrimSelector.Maximum = wq6Jv3FWkMxe1rClR7C(TrimSelector).Width;
+			xDjb9enh3();
+			ShowOpenFolderLink(OpenFolderLink, OutputPath, false);
+			zx7fbHFbZUE7fwJt35w(this);
+			cCyunjFtJTB6Keh8dll(mediaPlayer);
+			return 0;
+		}
+
+		private void OnSaveOutputClick(object sender, EventArgs e)
+		{
+			Log.Info(StringLookup.Messages.slyjACeXUP(956));
+			if (SaveDialog.ShowDialog(this) == DialogResult.OK)
+			{
+				OutputPath = SaveDialog.FileName;
+				UE5NrS45Q();
+				// Saving over the input file is avoided by appending an index; the comparison is
+				// ordinal and case-sensitive, so a path differing only in case is not caught.
+				if (string.Equals(OutputPath, BNVIhhe5xA()))
+				{
+					OutputPath = FileUtils.AppendIndexToFileName(OutputPath);
+				}
+				PathBox.Text = OutputPath;
+				// The chosen folder is remembered as the output folder only when output is not
+				// tied to the input location.
+				if (!GetProvider().GetBool(SettingsManager.PN.OutputSameAsInput.ToString()))
+				{
+					GetProvider().Set(Defs.PN.OutputFolder.ToString(), Path.GetDirectoryName(OutputPath));
+				}
+			}
+			Log.Info(StringLookup.Messages.slyjACeXUP(996));
+		}
+	}
+}
