@@ -16,13 +16,13 @@ namespace FreeVideoDub
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Do()
         {
-            // Answering Yes keeps HJ8TT7TCQD and the existing file is written over. Any other
+            // Answering Yes keeps OutputPath and the existing file is written over. Any other
             // answer switches to a name with an index appended.
-            if (FileExists(HJ8TT7TCQD))
+            if (FileExists(OutputPath))
             {
-                if (ShowMessageBox(FormatText(StringResources.OverWriteIfExistsQuestion, HJ8TT7TCQD), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                if (ShowMessageBox(FormatText(StringResources.OverWriteIfExistsQuestion, OutputPath), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
-                    HJ8TT7TCQD = FileUtils.AppendIndexToFileName(HJ8TT7TCQD);
+                    OutputPath = FileUtils.AppendIndexToFileName(OutputPath);
                 }
             }
         }
@@ -48,7 +48,7 @@ namespace FreeVideoDub
         void Action1Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(1662));
-            RunAction1();
+            GoToStart();
             Log.Info(StringLookup.Messages.GetString(1704));
         }
 
@@ -56,7 +56,7 @@ namespace FreeVideoDub
         void Action2Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(1746));
-            RunAction2();
+            GoToEnd();
             Log.Info(StringLookup.Messages.GetString(1786));
         }
 
@@ -66,8 +66,8 @@ namespace FreeVideoDub
             Log.Info(StringLookup.Messages.GetString(1826));
             // The timer skips a paused player unless BntTjHIfb1 is set, so the position is copied
             // here at once and the flag keeps later ticks in sync.
-            PlayerPreviousFrame(kPIlNLoHyb);
-            NqClMO4qCy.Position = GetMediaPosition();
+            PlayerPreviousFrame(mediaPlayer);
+            TrimSelector.Position = GetMediaPosition();
             BntTjHIfb1 = true;
             Log.Info(StringLookup.Messages.GetString(1866));
         }
@@ -77,9 +77,9 @@ namespace FreeVideoDub
         {
             Log.Info(StringLookup.Messages.GetString(1906));
             // Same as the previous-frame step: sync now and set BntTjHIfb1 so a paused player
-            // still moves NqClMO4qCy.
-            PlayerNextFrame(kPIlNLoHyb);
-            NqClMO4qCy.Position = GetMediaPosition();
+            // still moves TrimSelector.
+            PlayerNextFrame(mediaPlayer);
+            TrimSelector.Position = GetMediaPosition();
             BntTjHIfb1 = true;
             Log.Info(StringLookup.Messages.GetString(1946));
         }
@@ -112,7 +112,7 @@ namespace FreeVideoDub
         void PlayButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2126));
-            StartPlayerPlayback(kPIlNLoHyb);
+            StartPlayerPlayback(mediaPlayer);
             Log.Info(StringLookup.Messages.GetString(2166));
         }
 
@@ -120,35 +120,35 @@ namespace FreeVideoDub
         void PauseButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2206));
-            PausePlayer(kPIlNLoHyb);
+            PausePlayer(mediaPlayer);
             Log.Info(StringLookup.Messages.GetString(2248));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void PlayerTimer_Tick(object sender, EventArgs e)
         {
-            SetControlText(ULGTwcJ6uY, FormatTime(GetPlayerPosition(kPIlNLoHyb)));
-            SetControlText(wT8TZLnmRZ, FormatTime(GetPlayerDuration(kPIlNLoHyb)));
+            SetControlText(cursorPositionLabel, FormatTime(GetPlayerPosition(mediaPlayer)));
+            SetControlText(totalDurationLabel, FormatTime(GetPlayerDuration(mediaPlayer)));
 
-            // NqClMO4qCy follows playback only while the player runs and KjaTMg4HBx is clear. A
+            // TrimSelector follows playback only while the player runs and IsSeeking is clear. A
             // paused player moves it only through BntTjHIfb1 below.
-            if (!KjaTMg4HBx && !IsPlayerPaused(kPIlNLoHyb))
+            if (!IsSeeking && !IsPlayerPaused(mediaPlayer))
             {
-                NqClMO4qCy.Position = GetMediaPosition();
+                TrimSelector.Position = GetMediaPosition();
             }
 
             // This method never clears BntTjHIfb1, so once a frame step sets it, every later tick
             // copies the media position, even while paused.
             if (BntTjHIfb1)
             {
-                NqClMO4qCy.Position = GetMediaPosition();
+                TrimSelector.Position = GetMediaPosition();
             }
 
             // This is a one-shot request. It takes the current player position as the range end,
             // refreshes labels and selection, then clears the flag so later ticks keep that end.
             if (LulTduB33J)
             {
-                vn9Txrrf92 = (ulong)GetPlayerPosition(kPIlNLoHyb);
+                vn9Txrrf92 = (ulong)GetPlayerPosition(mediaPlayer);
                 UpdateRangeLabels();
                 UpdateSelection();
                 LulTduB33J = false;
@@ -157,30 +157,30 @@ namespace FreeVideoDub
             // The flag is cleared before pausing, so this stop happens once per request. It is
             // checked only on ticks, so the pause lands on the first tick past vn9Txrrf92 and can
             // overrun it by up to one timer interval.
-            if (!IsPlayerPaused(kPIlNLoHyb) && yyfTr8B7PX && GetPlayerPosition(kPIlNLoHyb) > vn9Txrrf92)
+            if (!IsPlayerPaused(mediaPlayer) && yyfTr8B7PX && GetPlayerPosition(mediaPlayer) > vn9Txrrf92)
             {
                 yyfTr8B7PX = false;
-                PausePlayer(kPIlNLoHyb);
+                PausePlayer(mediaPlayer);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void UpdateRangeLabels()
         {
-            NqClMO4qCy.RangeFrom = ToRangeValue(zd7TNQVeV4);
-            NqClMO4qCy.RangeTo = ToRangeValue(vn9Txrrf92);
-            SetControlText(WlrTn3Shpo, FormatTime(zd7TNQVeV4));
-            SetControlText(QxiT88g8Kv, FormatTime(vn9Txrrf92));
+            TrimSelector.RangeFrom = ToRangeValue(zd7TNQVeV4);
+            TrimSelector.RangeTo = ToRangeValue(vn9Txrrf92);
+            SetControlText(label1, FormatTime(zd7TNQVeV4));
+            SetControlText(endSelectionLabel, FormatTime(vn9Txrrf92));
             // The length is end minus start, e.g. 12000 - 5000 gives 7000. vn9Txrrf92 is unsigned,
             // so the start must not exceed the end or the difference wraps to a huge value.
-            SetControlText(NtYTmbuOC7, FormatTime(vn9Txrrf92 - zd7TNQVeV4));
+            SetControlText(label3, FormatTime(vn9Txrrf92 - zd7TNQVeV4));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Action3Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2290));
-            RunAction3();
+            SetSelectionStart();
             Log.Info(StringLookup.Messages.GetString(2336));
         }
 
@@ -188,7 +188,7 @@ namespace FreeVideoDub
         void Action4Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2382));
-            RunAction4();
+            SetSelectionEnd();
             Log.Info(StringLookup.Messages.GetString(2430));
         }
 
@@ -204,7 +204,7 @@ namespace FreeVideoDub
         void Action5Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2574));
-            RunAction5();
+            PlaySelection();
             Log.Info(StringLookup.Messages.GetString(2626));
         }
 
@@ -212,7 +212,7 @@ namespace FreeVideoDub
         void Action6Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2678));
-            RunAction6();
+            GoToSelectionStart();
             Log.Info(StringLookup.Messages.GetString(2736));
         }
 
@@ -220,16 +220,16 @@ namespace FreeVideoDub
         void Action7Button_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2794));
-            RunAction7();
+            GoToSelectionEnd();
             Log.Info(StringLookup.Messages.GetString(2850));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void PreviewMenuButton_Click(object sender, EventArgs e)
         {
-            // An x of 0 and the control's own height put the menu under wEpTeKTo2J's left edge,
+            // An x of 0 and the control's own height put the menu under sensitivityLabel's left edge,
             // e.g. a 24-pixel-tall control gives (0, 24).
-            ShowDropDownAt(sLvlACiOoW, wEpTeKTo2J, 0, ReadControlHeight(wEpTeKTo2J));
+            ShowDropDownAt(sensitivityContextMenu, sensitivityLabel, 0, ReadControlHeight(sensitivityLabel));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,8 +237,8 @@ namespace FreeVideoDub
         {
             Log.Info(StringLookup.Messages.GetString(2906));
             // This only records the mode and nothing is refreshed here. It takes effect wherever
-            // BGhTpFwvOD is next read.
-            BGhTpFwvOD = SelectionMode.All;
+            // Selection is next read.
+            Selection = SelectionMode.Low;
             Log.Info(StringLookup.Messages.GetString(2966));
         }
 
@@ -246,7 +246,7 @@ namespace FreeVideoDub
         void FromCursorModeMenuItem_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(3026));
-            BGhTpFwvOD = SelectionMode.FromCursor;
+            Selection = SelectionMode.Medium;
             Log.Info(StringLookup.Messages.GetString(3092));
         }
 
@@ -254,7 +254,7 @@ namespace FreeVideoDub
         void SelectionModeMenuItem_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(3158));
-            BGhTpFwvOD = SelectionMode.Selection;
+            Selection = SelectionMode.High;
             Log.Info(StringLookup.Messages.GetString(3220));
         }
     }

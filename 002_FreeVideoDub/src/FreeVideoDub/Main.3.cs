@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DVDVideoSoft.AppFx;
 using DVDVideoSoft.AppFxApi;
 using DVDVideoSoft.CDVSMediaPlayer;
+using DVDVideoSoft.CDVSMediaPlayer.mmcoreWrapper;
 using DVDVideoSoft.Resources;
 using DVDVideoSoft.Utils;
 
@@ -72,7 +73,7 @@ namespace FreeVideoDub
 		private void OnCloseRequested(object sender, EventArgs e)
 		{
 			DvsMain.Log.Info(StringLookup.Messages.Get(3500));
-			CloseMain();
+			DeleteSelection();
 			DvsMain.Log.Info(StringLookup.Messages.Get(3560));
 		}
 
@@ -151,7 +152,7 @@ namespace FreeVideoDub
 			}
 			catch (Exception)
 			{
-				ShowErrorMessage(string.Format(GetCannotSaveVideoMessage(), outputFile));
+				ShowErrorMessage(string.Format((string)GetCannotSaveVideoMessage(), outputFile));
 				SetTimerEnabled(ProgressTimer, false);
 				SetControlVisible(SaveProgress, false);
 				SetControlVisible(StatusLabel, false);

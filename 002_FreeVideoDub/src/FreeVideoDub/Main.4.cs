@@ -133,7 +133,7 @@ namespace FreeVideoDub
 					e.Handled = true;
 					break;
 				case Keys.X:
-					CutSelection();
+					DeleteSelection();
 					e.Handled = true;
 					break;
 			}

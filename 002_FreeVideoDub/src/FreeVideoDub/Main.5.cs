@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using DVDVideoSoft.AppFx;
 using DVDVideoSoft.CDVSMediaPlayer;
+using DVDVideoSoft.CDVSMediaPlayer.mmcoreWrapper;
 using DVDVideoSoft.Resources;
 
 namespace FreeVideoDub

@@ -63,8 +63,6 @@ namespace FreeVideoDub
 				// Offsets are applied to these saved locations, not current ones, so repeated DPI
 				// changes do not accumulate shifts.
 				initialLocations[frm.cursorPositionLabel.Name] = frm.cursorPositionLabel.Location;
-				initialLocations[frm.btnVideoCustomize.Name] = frm.btnVideoCustomize.Location;
-				initialLocations[frm.btnProcessParams.Name] = frm.btnProcessParams.Location;
 				initialLocations[frm.endSelectionLabel.Name] = frm.endSelectionLabel.Location;
 			}
 
@@ -74,14 +72,6 @@ namespace FreeVideoDub
 				{
 					frm.endSelectionLabel.Left = initialLocations[frm.endSelectionLabel.Name].X + 12;
 					frm.cursorPositionLabel.Left = initialLocations[frm.cursorPositionLabel.Name].X - 42;
-					frm.btnProcessParams.Left = initialLocations[frm.btnProcessParams.Name].X - ControlGap;
-
-					// Placed after btnProcessParams moves, since it follows that new position.
-					frm.btnAudioCustomize.Left = frm.btnProcessParams.Left + 16;
-					frm.lbAudioCustomize.Left = frm.endSelectionLabel.Left + 94;
-
-					frm.btnVideoCustomize.Left = initialLocations[frm.btnVideoCustomize.Name].X - 21;
-					frm.totalDurationLabel.Left = frm.btnVideoCustomize.Left + 9;
 				}
 			}
 		}

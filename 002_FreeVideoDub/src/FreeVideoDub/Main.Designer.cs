@@ -84,21 +84,21 @@ namespace FreeVideoDub {
             SetMenuItemCheckOnClick(this.sensitivityMenuItem1, true);
             SetToolStripItemName(this.sensitivityMenuItem1, StringLookup.Messages.slyjACeXUP(5162));
             ApplyComponentResources(resources, this.sensitivityMenuItem1, StringLookup.Messages.slyjACeXUP(5206));
-            AddToolStripItemClick(this.sensitivityMenuItem1, new System.EventHandler(this.OnSensitivityMenuItem1Click));
+            AddToolStripItemClick(this.sensitivityMenuItem1, new System.EventHandler(this.AllModeMenuItem_Click));
             // 
             // sensitivityMenuItem2
             // 
             SetMenuItemCheckOnClick(this.sensitivityMenuItem2, true);
             SetToolStripItemName(this.sensitivityMenuItem2, StringLookup.Messages.slyjACeXUP(5250));
             ApplyComponentResources(resources, this.sensitivityMenuItem2, StringLookup.Messages.slyjACeXUP(5300));
-            AddToolStripItemClick(this.sensitivityMenuItem2, new System.EventHandler(this.OnSensitivityMenuItem2Click));
+            AddToolStripItemClick(this.sensitivityMenuItem2, new System.EventHandler(this.FromCursorModeMenuItem_Click));
             // 
             // sensitivityMenuItem3
             // 
             SetMenuItemCheckOnClick(this.sensitivityMenuItem3, true);
             SetToolStripItemName(this.sensitivityMenuItem3, StringLookup.Messages.slyjACeXUP(5350));
             ApplyComponentResources(resources, this.sensitivityMenuItem3, StringLookup.Messages.slyjACeXUP(5396));
-            AddToolStripItemClick(this.sensitivityMenuItem3, new System.EventHandler(this.OnSensitivityMenuItem3Click));
+            AddToolStripItemClick(this.sensitivityMenuItem3, new System.EventHandler(this.SelectionModeMenuItem_Click));
             // 
             // openFileDialog
             // 
@@ -116,7 +116,7 @@ namespace FreeVideoDub {
             // 
             SetTimerEnabled(this.pollTimer, true);
             SetTimerInterval(this.pollTimer, 500);
-            AddTimerTickHandler(this.pollTimer, new System.EventHandler(this.OnPollTimerTick));
+            AddTimerTickHandler(this.pollTimer, new System.EventHandler(this.PlayerTimer_Tick));
             // 
             // ProgressTimer
             // 
@@ -242,7 +242,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToEndSelectionButton, FreeVideoDub.Properties.Resources.end_selection);
             SetControlName(this.goToEndSelectionButton, StringLookup.Messages.slyjACeXUP(6478));
             SetButtonUseVisualStyleBackColor(this.goToEndSelectionButton, false);
-            AddControlClickHandler(this.goToEndSelectionButton, new System.EventHandler(this.OnGoToEndSelectionClick));
+            AddControlClickHandler(this.goToEndSelectionButton, new System.EventHandler(this.Action7Button_Click));
             // 
             // goToStartSelectionButton
             // 
@@ -251,7 +251,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToStartSelectionButton, FreeVideoDub.Properties.Resources.start_selection);
             SetControlName(this.goToStartSelectionButton, StringLookup.Messages.slyjACeXUP(6546));
             SetButtonUseVisualStyleBackColor(this.goToStartSelectionButton, false);
-            AddControlClickHandler(this.goToStartSelectionButton, new System.EventHandler(this.OnGoToStartSelectionClick));
+            AddControlClickHandler(this.goToStartSelectionButton, new System.EventHandler(this.Action6Button_Click));
             // 
             // clearSelectionButton
             // 
@@ -269,7 +269,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.playSelectionButton, FreeVideoDub.Properties.Resources.play_selection);
             SetControlName(this.playSelectionButton, StringLookup.Messages.slyjACeXUP(6712));
             SetButtonUseVisualStyleBackColor(this.playSelectionButton, false);
-            AddControlClickHandler(this.playSelectionButton, new System.EventHandler(this.OnPlaySelectionClick));
+            AddControlClickHandler(this.playSelectionButton, new System.EventHandler(this.Action5Button_Click));
             // 
             // trimRightButton
             // 
@@ -278,7 +278,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.trimRightButton, FreeVideoDub.Properties.Resources.trim_right);
             SetControlName(this.trimRightButton, StringLookup.Messages.slyjACeXUP(6786));
             SetButtonUseVisualStyleBackColor(this.trimRightButton, false);
-            AddControlClickHandler(this.trimRightButton, new System.EventHandler(this.OnTrimRightClick));
+            AddControlClickHandler(this.trimRightButton, new System.EventHandler(this.Action4Button_Click));
             // 
             // trimLeftButton
             // 
@@ -287,7 +287,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.trimLeftButton, FreeVideoDub.Properties.Resources.trim_left);
             SetControlName(this.trimLeftButton, StringLookup.Messages.slyjACeXUP(6848));
             SetButtonUseVisualStyleBackColor(this.trimLeftButton, false);
-            AddControlClickHandler(this.trimLeftButton, new System.EventHandler(this.OnTrimLeftClick));
+            AddControlClickHandler(this.trimLeftButton, new System.EventHandler(this.Action3Button_Click));
             // 
             // sensitivityLabel
             // 
@@ -297,7 +297,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.sensitivityLabel, FreeVideoDub.Properties.Resources.sensitivity);
             SetControlName(this.sensitivityLabel, StringLookup.Messages.slyjACeXUP(6914));
             SetButtonUseVisualStyleBackColor(this.sensitivityLabel, false);
-            AddControlClickHandler(this.sensitivityLabel, new System.EventHandler(this.OnSensitivityButtonClick));
+            AddControlClickHandler(this.sensitivityLabel, new System.EventHandler(this.PreviewMenuButton_Click));
             // 
             // scanNextButton
             // 
@@ -315,7 +315,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.togglePlayButton, FreeVideoDub.Properties.Resources.play);
             SetControlName(this.togglePlayButton, StringLookup.Messages.slyjACeXUP(7042));
             SetButtonUseVisualStyleBackColor(this.togglePlayButton, false);
-            AddControlClickHandler(this.togglePlayButton, new System.EventHandler(this.OnTogglePlayClick));
+            AddControlClickHandler(this.togglePlayButton, new System.EventHandler(this.PlayButton_Click));
             // 
             // stopButton
             // 
@@ -324,7 +324,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.stopButton, FreeVideoDub.Properties.Resources.stop);
             SetControlName(this.stopButton, StringLookup.Messages.slyjACeXUP(7092));
             SetButtonUseVisualStyleBackColor(this.stopButton, false);
-            AddControlClickHandler(this.stopButton, new System.EventHandler(this.OnStopButtonClick));
+            AddControlClickHandler(this.stopButton, new System.EventHandler(this.PauseButton_Click));
             // 
             // previousFrameButton
             // 
@@ -333,7 +333,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.previousFrameButton, FreeVideoDub.Properties.Resources.prev_frame);
             SetControlName(this.previousFrameButton, StringLookup.Messages.slyjACeXUP(7142));
             SetButtonUseVisualStyleBackColor(this.previousFrameButton, false);
-            AddControlClickHandler(this.previousFrameButton, new System.EventHandler(this.OnPreviousFrameClick));
+            AddControlClickHandler(this.previousFrameButton, new System.EventHandler(this.PreviousFrameButton_Click));
             // 
             // nextFrameButton
             // 
@@ -342,7 +342,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.nextFrameButton, FreeVideoDub.Properties.Resources.next_frame);
             SetControlName(this.nextFrameButton, StringLookup.Messages.slyjACeXUP(7190));
             SetButtonUseVisualStyleBackColor(this.nextFrameButton, false);
-            AddControlClickHandler(this.nextFrameButton, new System.EventHandler(this.OnNextFrameClick));
+            AddControlClickHandler(this.nextFrameButton, new System.EventHandler(this.NextFrameButton_Click));
             // 
             // goToEndButton
             // 
@@ -351,7 +351,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToEndButton, FreeVideoDub.Properties.Resources.end);
             SetControlName(this.goToEndButton, StringLookup.Messages.slyjACeXUP(7238));
             SetButtonUseVisualStyleBackColor(this.goToEndButton, false);
-            AddControlClickHandler(this.goToEndButton, new System.EventHandler(this.OnGoToEndClick));
+            AddControlClickHandler(this.goToEndButton, new System.EventHandler(this.Action2Button_Click));
             // 
             // label1
             // 
@@ -390,7 +390,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToBeginButton, FreeVideoDub.Properties.Resources.home);
             SetControlName(this.goToBeginButton, StringLookup.Messages.slyjACeXUP(7604));
             SetButtonUseVisualStyleBackColor(this.goToBeginButton, true);
-            AddControlClickHandler(this.goToBeginButton, new System.EventHandler(this.OnGoToBeginClick));
+            AddControlClickHandler(this.goToBeginButton, new System.EventHandler(this.Action1Button_Click));
             // 
             // optionsButton
             // 
@@ -459,6 +459,8 @@ namespace FreeVideoDub {
             SetPlayerScreenMode(this.mediaPlayer, default(DVDVideoSoft.CDVSMediaPlayer.DVSMediaWrapper.EScreenMode));
             SetPlayerSeekMode(this.mediaPlayer, default(DVDVideoSoft.CDVSMediaPlayer.DVSMediaWrapper.ESeekMode));
             AddControlDragDropHandler(this.mediaPlayer, new System.Windows.Forms.DragEventHandler(this.HandleFileDrop));
+            SetControlAllowDrop(this.mediaPlayer, true);
+            AddControlDragEnterHandler(this.mediaPlayer, new System.Windows.Forms.DragEventHandler(this.HandleDragEnter));
             // 
             // OpenFolderLink
             // 
@@ -477,7 +479,7 @@ namespace FreeVideoDub {
             // 
             SetToolStripItemName(this.formMenuItem, StringLookup.Messages.slyjACeXUP(8186));
             ApplyComponentResources(resources, this.formMenuItem, StringLookup.Messages.slyjACeXUP(8248));
-            AddToolStripItemClick(this.formMenuItem, new System.EventHandler(this.OnFormMenuItemClick));
+            AddToolStripItemClick(this.formMenuItem, new System.EventHandler(this.RunUpdateCheck));
             // 
             // Main
             // 
@@ -548,5 +550,62 @@ namespace FreeVideoDub {
             ResumeLayoutWithFlag(this, false);
             PerformControlLayout(this);
         }
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ContextMenuStrip sensitivityContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem sensitivityMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem sensitivityMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem sensitivityMenuItem3;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.SaveFileDialog SaveDialog;
+        private System.ComponentModel.BackgroundWorker backgroundWorker;
+        private System.Windows.Forms.Timer pollTimer;
+        private System.Windows.Forms.Timer ProgressTimer;
+        private System.Windows.Forms.Label StatusLabel;
+        private System.Windows.Forms.TextBox NameBox;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ProgressBar SaveProgress;
+        private System.Windows.Forms.Label targetLabel;
+        private System.Windows.Forms.PictureBox trimPictureBox;
+        private System.Windows.Forms.TextBox PathBox;
+        private System.Windows.Forms.PictureBox trimRightPictureBox;
+        private System.Windows.Forms.Button outputFileButton;
+        private System.Windows.Forms.PictureBox trimLeftPictureBox;
+        private System.Windows.Forms.Button browseButton;
+        private System.Windows.Forms.Button scanPrevButton;
+        private System.Windows.Forms.Button shortcutsButton;
+        private System.Windows.Forms.Button redoButton;
+        private System.Windows.Forms.Button undoButton;
+        private System.Windows.Forms.Button deleteButton;
+        private System.Windows.Forms.Button goToEndSelectionButton;
+        private System.Windows.Forms.Button goToStartSelectionButton;
+        private System.Windows.Forms.Button clearSelectionButton;
+        private System.Windows.Forms.Button playSelectionButton;
+        private System.Windows.Forms.Button trimRightButton;
+        private System.Windows.Forms.Button trimLeftButton;
+        private System.Windows.Forms.Button sensitivityLabel;
+        private System.Windows.Forms.Button scanNextButton;
+        private System.Windows.Forms.Button togglePlayButton;
+        private System.Windows.Forms.Button stopButton;
+        private System.Windows.Forms.Button previousFrameButton;
+        private System.Windows.Forms.Button nextFrameButton;
+        private System.Windows.Forms.Button goToEndButton;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label totalDurationLabel;
+        private System.Windows.Forms.Label endSelectionLabel;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label cursorPositionLabel;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Button goToBeginButton;
+        private System.Windows.Forms.Button optionsButton;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Button SaveButton;
+        private System.Windows.Forms.PictureBox logoPictureBox;
+        private DVDVideoSoft.Controls.RangeSelector TrimSelector;
+        private System.Windows.Forms.ToolTip toolTip;
+        private DVDVideoSoft.CDVSMediaPlayer.XDVSMediaPlayer mediaPlayer;
+        private System.Windows.Forms.LinkLabel OpenFolderLink;
+        private System.Windows.Forms.ContextMenuStrip formContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem formMenuItem;
     }
 }

@@ -1,13 +1,13 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using AlnoZa.AppFx;
-using AlnoZa.AppFxApi;
-using AlnoZa.CDVSMediaPlayer;
-using AlnoZa.Controls;
-using AlnoZa.Presets;
-using AlnoZa.Resources;
-using AlnoZa.Utils;
+using DVDVideoSoft.AppFx;
+using DVDVideoSoft.AppFxApi;
+using DVDVideoSoft.CDVSMediaPlayer;
+using DVDVideoSoft.Controls;
+using DVDVideoSoft.Presets;
+using DVDVideoSoft.Resources;
+using DVDVideoSoft.Utils;
 
 namespace FreeVideoDub
 {
@@ -18,7 +18,7 @@ namespace FreeVideoDub
 			uPt8vig6QCROHkPGnE(toolTip);
 			toolTip.SetToolTip(goToBeginButton, string.Format(StringLookup.Messages.slyjACeXUP(300), StringResources.GoToBegin));
 			toolTip.SetToolTip(togglePlayButton, string.Format(StringLookup.Messages.slyjACeXUP(324), eea7E0UII3QTUkLlbB()));
-			toolTip.SetToolTip(vNUTO2LYby, string.Format(StringLookup.Messages.slyjACeXUP(360), Swi4UCnbiPEDmSCJCi()));
+			toolTip.SetToolTip(stopButton, string.Format(StringLookup.Messages.slyjACeXUP(360), Swi4UCnbiPEDmSCJCi()));
 			toolTip.SetToolTip(previousFrameButton, string.Format(StringLookup.Messages.slyjACeXUP(396), StringResources.PreviousFrame));
 			toolTip.SetToolTip(nextFrameButton, string.Format(StringLookup.Messages.slyjACeXUP(430), StringResources.NextFrame));
 			toolTip.SetToolTip(goToEndButton, string.Format(StringLookup.Messages.slyjACeXUP(466), StringResources.GoToEnd));
@@ -37,9 +37,9 @@ namespace FreeVideoDub
 			toolTip.SetToolTip(shortcutsButton, StringResources.SeeShortcuts);
 			toolTip.SetToolTip(browseButton, StringResources.OpenFile);
 			toolTip.SetToolTip(outputFileButton, StringResources.OutputFile);
-			toolTip.SetToolTip(WlrTn3Shpo, StringResources.StartSelectionPosition);
+			toolTip.SetToolTip(label1, StringResources.StartSelectionPosition);
 			toolTip.SetToolTip(endSelectionLabel, StringResources.EndSelectionPosition);
-			toolTip.SetToolTip(NtYTmbuOC7, StringResources.SelectionDuration);
+			toolTip.SetToolTip(label3, StringResources.SelectionDuration);
 			toolTip.SetToolTip(cursorPositionLabel, StringResources.CursorPosition);
 			toolTip.SetToolTip(totalDurationLabel, StringResources.TotalDuration);
 		}
@@ -57,7 +57,7 @@ namespace FreeVideoDub
 			{
 				Log.Trace(StringLookup.Messages.slyjACeXUP(796));
 			}
-			DV9mS4uMS();
+			SetToolTips();
 			// The working directory is switched to the shared library folder only while the media
 			// player initializes, then restored below; an empty library path leaves it unchanged.
 			string currentDirectory = Directory.GetCurrentDirectory();
@@ -72,12 +72,12 @@ namespace FreeVideoDub
 			}
 			catch (DVSMediaException ex)
 			{
-				QKMSM1lfCPw4JfXipi(ex.Message);
+				ShowErrorMessage(ex.Message);
 				yaCUvaOSYKOuw8u09m();
 			}
 			catch (Exception ex2)
 			{
-				QKMSM1lfCPw4JfXipi(ex2.Message);
+				ShowErrorMessage(ex2.Message);
 				yaCUvaOSYKOuw8u09m();
 			}
 			// Restore runs after both catch blocks, so the original directory comes back whether
@@ -96,19 +96,19 @@ namespace FreeVideoDub
 		{
 			// Only asks when work is pending; declining cancels the close and skips the cleanup
 			// and base handling below.
-			if (jLsIfM7B46())
+			if (IsSaving())
 			{
 				if (MessageBox.Show(StringResources.CloseQuestion, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				{
 					e.Cancel = true;
 					return;
 				}
-				ti7XeoHTUvX5CnbS1e();
+				StopSaving();
 			}
 			// Reached either with nothing pending or after the user confirmed, so closing always
 			// proceeds from here.
 			e.Cancel = false;
-			PBY3NJG8c();
+			SaveConfig();
 			base.OnFormClosing(sender, e);
 		}
 
@@ -118,6 +118,8 @@ namespace FreeVideoDub
 
 		private void HandleDragEnter(object sender, DragEventArgs e)
 		{
+			if (GetDataObjectData(GetDragData(e), DataFormats.FileDrop) != null)
+				e.Effect = DragDropEffects.Copy;
 		}
 
 		private void HandleDragDrop(object sender, DragEventArgs e)
@@ -208,22 +210,22 @@ namespace FreeVideoDub
 					return -2;
 				}
 				NameBox.Text = "";
-				cCyunjFtJTB6Keh8dll(mediaPlayer);
-				QKMSM1lfCPw4JfXipi(string.Format(StringResources.CannotOpenVideo, filePath));
+				RefreshPlayer(mediaPlayer);
+				ShowErrorMessage(string.Format(StringResources.CannotOpenVideo, filePath));
 				return -1;
 			}
 			// These updates run only after the player opened the file; failure paths return before
 			// touching the duration or trim controls.
 			ylcIiL2fOx();
 			NameBox.Text = filePath;
-			totalDurationLabel.Text = iiCdyt2Ad((long)y4FZwccSnY68v8a519(mediaPlayer));
+			totalDurationLabel.Text = FormatTime((long)GetPlayerDuration(mediaPlayer));
 			// The trim selector's range is set in pixels from the control's width rather than from
 			// the video duration.
 			TrimSelector.Maximum = wq6Jv3FWkMxe1rClR7C(TrimSelector).Width;
 			xDjb9enh3();
 			ShowOpenFolderLink(OpenFolderLink, OutputPath, false);
 			zx7fbHFbZUE7fwJt35w(this);
-			cCyunjFtJTB6Keh8dll(mediaPlayer);
+			RefreshPlayer(mediaPlayer);
 			return 0;
 		}
 

@@ -7,6 +7,12 @@ namespace Launch
 {
     static class Launcher
     {
+        [STAThread]
+        static void Main()
+        {
+            StartApplication();
+        }
+
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static void StartApplication()
         {
@@ -21,10 +27,10 @@ namespace Launch
             String ProgramExeFileName = (String)GetSimpleName(GetAssemblyName(GetExecutingAssembly()));
 
             // Stays null when the splash cannot be shown; every later use checks for null first.
-            AlnoZa.Utils.Splash splash = null;
+            DVDVideoSoft.Utils.Splash splash = null;
             try
             {
-                splash = AlnoZa.Utils.Splash.ShowSplash(ProgramExeFileName, new System.Drawing.Bitmap((System.IO.Stream)GetManifestResource(GetTypeFromHandle(typeof(AlnoZa.Resources.CommonData).TypeHandle).Assembly, AlnoZa.Resources.NameMap.CollectionOldResource[AlnoZa.Resources.NameMapItem.splash])));
+                splash = DVDVideoSoft.Utils.Splash.ShowSplash(ProgramExeFileName, new System.Drawing.Bitmap((System.IO.Stream)GetManifestResource(GetTypeFromHandle(typeof(DVDVideoSoft.Resources.CommonData).TypeHandle).Assembly, DVDVideoSoft.Resources.NameMap.CollectionOldResource[DVDVideoSoft.Resources.NameMapItem.splash])));
             }
             catch { }
 
@@ -35,7 +41,7 @@ namespace Launch
                 f = new FreeVideoDub.Main();
                 f.SetSplash(splash);
             }
-            catch (AlnoZa.AppFxApi.CaughtAndHandledException)
+            catch (DVDVideoSoft.AppFxApi.CaughtAndHandledException)
             {
                 if (splash != null) CloseForm(splash);
                 f = null;
@@ -46,8 +52,8 @@ namespace Launch
 
                 // The dialog is titled with the program's display name and shows only the
                 // exception message.
-                AlnoZa.DialogForms.ShowRetCodeForm errorForm = new AlnoZa.DialogForms.ShowRetCodeForm(AlnoZa.Utils.Programs.GetHumanName(ProgramExeFileName), (String)GetExceptionMessage(exception));
-                errorForm.ProgramPageUrlSubstring = AlnoZa.Utils.Programs.GetProgramPageUrlSubstring(ProgramExeFileName);
+                DVDVideoSoft.DialogForms.ShowRetCodeForm errorForm = new DVDVideoSoft.DialogForms.ShowRetCodeForm(DVDVideoSoft.Utils.Programs.GetHumanName(ProgramExeFileName), (String)GetExceptionMessage(exception));
+                errorForm.ProgramPageUrlSubstring = DVDVideoSoft.Utils.Programs.GetProgramPageUrlSubstring(ProgramExeFileName);
                 SetFormIcon(errorForm, FreeVideoDub.Properties.Resources.FormIcon);
                 // A null owner is passed because no main window exists at this point.
                 errorForm.ShowModal((IWin32Window)null);

@@ -1,0 +1,505 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DVDVideoSoft.AppFx;
+using DVDVideoSoft.CDVSMediaPlayer;
+using DVDVideoSoft.CDVSMediaPlayer.mmcoreWrapper;
+using DVDVideoSoft.DialogForms;
+using DVDVideoSoft.Presets;
+using DVDVideoSoft.Resources;
+using DVDVideoSoft.Utils;
+
+namespace FreeVideoDub
+{
+	public partial class Main : DvsMain
+	{
+		/// <summary>
+		/// The scene search's sensitivity, set from the sensitivity menu.
+		/// </summary>
+		private enum SelectionMode
+		{
+			Low,
+			Medium,
+			High
+		}
+
+		// Milliseconds of the seeks of Alt+Left/Right and of Page Up/Down.
+		private const double JumpStep = 1000;
+		private const double PageStep = 5000;
+
+		private SelectionMode Selection;
+		// Selection start and end on the player's timeline, in milliseconds.
+		private ulong zd7TNQVeV4;
+		private ulong vn9Txrrf92;
+		// Set by SetSelectionEnd: the next timer tick takes the position as the selection end.
+		private bool LulTduB33J;
+		// Set by PlaySelection: the timer pauses the player past the selection end.
+		private bool yyfTr8B7PX;
+		// Set by a frame step: timer ticks copy the position to the trim bar even while paused.
+		private bool BntTjHIfb1;
+		private bool IsSeeking;
+		private bool ResumeAfterSeek;
+		private bool HasMedia;
+		private string sourcePath;
+		// NeedSaveToAVI, kept in the settings.
+		private bool AWlTETwv78;
+		private OptionsForm JRaTacyPZf;
+		private ShortcutsForm shortcutsForm;
+		private DpiLayoutAdjuster dpiScaler;
+		private readonly string codecFlagName = "CodecWarningShown";
+
+		public Main()
+		{
+			InitializeComponent();
+			dpiScaler = new DpiLayoutAdjuster();
+			SetFormIcon(this, Properties.Resources.FormIcon);
+
+			// The window comes back where SaveConfig left it.
+			SettingsProvider provider = GetProvider();
+			if (provider.GetInt(SettingsManager.PN.MainWindowWidth.ToString(), 0) > 0)
+			{
+				StartPosition = FormStartPosition.Manual;
+				Bounds = new Rectangle(provider.GetInt(SettingsManager.PN.MainWindowLeftPos.ToString(), Left), provider.GetInt(SettingsManager.PN.MainWindowTopPos.ToString(), Top),
+					provider.GetInt(SettingsManager.PN.MainWindowWidth.ToString(), Width), provider.GetInt(SettingsManager.PN.MainWindowHeight.ToString(), Height));
+			}
+			AWlTETwv78 = provider.GetBool(SettingsManager.PN.NeedSaveToAVI.ToString());
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				DisposeObject(components);
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Operations of the buttons and keys
+		private void SeekTo(double position)
+		{
+			SeekPlayer(mediaPlayer, position);
+			TrimSelector.Position = GetMediaPosition();
+		}
+
+		private void GoToStart()
+		{
+			SeekTo(0);
+		}
+
+		private void GoToEnd()
+		{
+			SeekTo(GetPlayerDuration(mediaPlayer));
+		}
+
+		private void StepBackward()
+		{
+			PreviousFrameButton_Click(this, EventArgs.Empty);
+		}
+
+		private void StepForward()
+		{
+			NextFrameButton_Click(this, EventArgs.Empty);
+		}
+
+		private void JumpBackward()
+		{
+			SeekTo(GetPlayerPosition(mediaPlayer) - JumpStep);
+		}
+
+		private void JumpForward()
+		{
+			SeekTo(GetPlayerPosition(mediaPlayer) + JumpStep);
+		}
+
+		private void PageBackward()
+		{
+			SeekTo(GetPlayerPosition(mediaPlayer) - PageStep);
+		}
+
+		private void PageForward()
+		{
+			SeekTo(GetPlayerPosition(mediaPlayer) + PageStep);
+		}
+
+		private void TogglePlayback()
+		{
+			if (IsPlayerPaused(mediaPlayer))
+				StartPlayerPlayback(mediaPlayer);
+			else
+				PausePlayer(mediaPlayer);
+		}
+
+		private void SetSelectionStart()
+		{
+			zd7TNQVeV4 = (ulong)GetPlayerPosition(mediaPlayer);
+			// The start never passes the end: an end before it moves up to it.
+			if (vn9Txrrf92 < zd7TNQVeV4)
+				vn9Txrrf92 = zd7TNQVeV4;
+			UpdateRangeLabels();
+			UpdateSelection();
+		}
+
+		private void SetSelectionEnd()
+		{
+			// The end is taken on the next timer tick; a start past the cursor comes back to it
+			// first, so the start never passes the end.
+			if (zd7TNQVeV4 > (ulong)GetPlayerPosition(mediaPlayer))
+				zd7TNQVeV4 = (ulong)GetPlayerPosition(mediaPlayer);
+			LulTduB33J = true;
+		}
+
+		private void ClearSelection()
+		{
+			zd7TNQVeV4 = 0;
+			vn9Txrrf92 = 0;
+			UpdateRangeLabels();
+			UpdateSelection();
+		}
+
+		private void GoToSelectionStart()
+		{
+			SeekTo(zd7TNQVeV4);
+		}
+
+		private void GoToSelectionEnd()
+		{
+			SeekTo(vn9Txrrf92);
+		}
+
+		private void PlaySelection()
+		{
+			SeekTo(zd7TNQVeV4);
+			yyfTr8B7PX = true;
+			StartPlayerPlayback(mediaPlayer);
+		}
+
+		private void DeleteSelection()
+		{
+			// Without a selection nothing is cut.
+			if (vn9Txrrf92 <= zd7TNQVeV4)
+				return;
+			DeletePlayerRange(mediaPlayer, zd7TNQVeV4, vn9Txrrf92);
+			ClearSelection();
+			TrimSelector.Position = GetMediaPosition();
+		}
+
+		private void UpdateSelection()
+		{
+			TrimSelector.ShowRangePos = vn9Txrrf92 > zd7TNQVeV4;
+		}
+
+		private void OnClearSelectionClick(object sender, EventArgs e)
+		{
+			ClearSelection();
+		}
+		#endregion
+
+		#region Player time and trim bar units
+		/// <summary>
+		/// The trim bar runs from 0 to its Maximum (its width) over the player's duration.
+		/// </summary>
+		private int ToRangeValue(double position)
+		{
+			double duration = GetPlayerDuration(mediaPlayer);
+			return duration > 0 ? (int)(position * TrimSelector.Maximum / duration) : 0;
+		}
+
+		private int GetMediaPosition()
+		{
+			return ToRangeValue(GetPlayerPosition(mediaPlayer));
+		}
+
+		private double GetSeekPosition()
+		{
+			return (double)TrimSelector.Position * GetPlayerDuration(mediaPlayer) / TrimSelector.Maximum;
+		}
+
+		private string FormatTime(double milliseconds)
+		{
+			return TimeSpan.FromMilliseconds(milliseconds).ToString(@"hh\:mm\:ss\.fff");
+		}
+		#endregion
+
+		#region Input and output
+		private string BNVIhhe5xA()
+		{
+			return NameBox.Text;
+		}
+
+		private bool apQxByf42(string filePath)
+		{
+			return FileExists(filePath);
+		}
+
+		private void ylcIiL2fOx()
+		{
+			ClearSelection();
+			TrimSelector.Position = 0;
+		}
+
+		/// <summary>
+		/// The default output: the input's name in the output folder, or beside the input when the
+		/// output goes with it.
+		/// </summary>
+		private void xDjb9enh3()
+		{
+			string folder = GetProvider().GetBool(SettingsManager.PN.OutputSameAsInput.ToString())
+				? Path.GetDirectoryName(BNVIhhe5xA())
+				: GetProvider().Get(Defs.PN.OutputFolder.ToString(), FileUtils.GetMyVideoFolderPath());
+			OutputPath = GetUniqueFileName(Path.Combine(folder, Path.GetFileName(BNVIhhe5xA())));
+			PathBox.Text = OutputPath;
+		}
+
+		private void UE5NrS45Q()
+		{
+			// A name typed without an extension gets the input's one.
+			if (!Path.HasExtension(OutputPath))
+				OutputPath += Path.GetExtension(BNVIhhe5xA());
+		}
+
+		private string GetInputFolder()
+		{
+			return BNVIhhe5xA() != "" ? Path.GetDirectoryName(BNVIhhe5xA()) : GetProvider().Get(Defs.PN.InputFolder.ToString(), "");
+		}
+
+		private void PrepareOutput()
+		{
+			OutputPath = (string)TrimText(PathBox.Text);
+			if (OutputPath == "")
+				xDjb9enh3();
+			Do();
+			PathBox.Text = OutputPath;
+		}
+
+		private void PrepareInput()
+		{
+			sourcePath = (string)TrimText(NameBox.Text);
+		}
+
+		private void PrepareSaving()
+		{
+			// The output's folder is remembered unless the output goes with the input.
+			if (!GetProvider().GetBool(SettingsManager.PN.OutputSameAsInput.ToString()))
+				GetProvider().Set(Defs.PN.OutputFolder.ToString(), Path.GetDirectoryName(OutputPath));
+		}
+
+		private void CommitOutputFolder()
+		{
+			SettingsManager.GetInstance(GetProvider()).Save();
+		}
+
+		private string GetSavingButtonText()
+		{
+			return StringResources.StopSaving;
+		}
+
+		private bool IsSaving()
+		{
+			return IsTimerEnabled(ProgressTimer);
+		}
+
+		private void StopSaving()
+		{
+			mmcoreWrapper.stop();
+		}
+		#endregion
+
+		#region Options, forms and messages
+		private void ApplySettings()
+		{
+			if (BNVIhhe5xA() != "")
+				xDjb9enh3();
+		}
+
+		private void RefreshControls()
+		{
+			ShowOpenFolderLink(OpenFolderLink, OutputPath, false);
+		}
+
+		private ShortcutsForm GetShortcutsForm()
+		{
+			if (shortcutsForm == null || shortcutsForm.IsDisposed)
+				shortcutsForm = new ShortcutsForm();
+			return shortcutsForm;
+		}
+
+		/// <summary>
+		/// Player initialisation failed: nothing can be opened or sought.
+		/// </summary>
+		private void yaCUvaOSYKOuw8u09m()
+		{
+			browseButton.Enabled = false;
+			TrimSelector.Enabled = false;
+		}
+
+		private void ShowErrorMessage(string message)
+		{
+			MessageBox.Show(message, LM00ouj0o9qXDk3q35(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		private string LM00ouj0o9qXDk3q35()
+		{
+			return Programs.GetHumanName(appAsmName);
+		}
+
+		private string T0D3jeSwFu12Hx8Qyw()
+		{
+			return StringResources.OpenFolder;
+		}
+
+		private string eea7E0UII3QTUkLlbB()
+		{
+			return StringResources.Play;
+		}
+
+		private string Swi4UCnbiPEDmSCJCi()
+		{
+			return StringResources.Pause;
+		}
+		#endregion
+
+		#region Background worker
+		// Nothing in this version gives the worker a task.
+		private void OnWorkerDoWork(object sender, DoWorkEventArgs e)
+		{
+		}
+
+		private void OnWorkerProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			ReportProgress(e.ProgressPercentage);
+		}
+
+		private void OnWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+		}
+		#endregion
+
+		#region Proxies
+		internal static void PausePlayer(object e)
+		{
+			((XDVSMediaPlayer)e).Pause();
+		}
+		internal static void StopPlayer(object e)
+		{
+			((XDVSMediaPlayer)e).Stop();
+		}
+		internal static void RefreshPlayer(object e)
+		{
+			((XDVSMediaPlayer)e).Refresh();
+		}
+		internal static DVSMediaWrapper.EPlayerState GetPlayerState(object e)
+		{
+			return ((XDVSMediaPlayer)e).State;
+		}
+		internal static double GetPlayerPosition(object e)
+		{
+			return ((XDVSMediaPlayer)e).Position;
+		}
+		internal static double GetPlayerDuration(object e)
+		{
+			return ((XDVSMediaPlayer)e).Duration;
+		}
+		internal static void SetControlText(object e, object o)
+		{
+			((Control)e).Text = (string)o;
+		}
+		internal static bool FileExists(object e)
+		{
+			return File.Exists((string)e);
+		}
+		internal static DialogResult ShowMessageBox(object e, object o, MessageBoxButtons q, MessageBoxIcon r)
+		{
+			return MessageBox.Show((string)e, (string)o, q, r);
+		}
+		internal static object FormatText(object e, object o)
+		{
+			return string.Format((string)e, o);
+		}
+		internal static CutKitStatus CutKitGetStatus()
+		{
+			return mmcoreWrapper.GetStatus();
+		}
+		internal static void uPt8vig6QCROHkPGnE(object e)
+		{
+			((ToolTip)e).RemoveAll();
+		}
+		internal static void ayFvaxk7K0kZyH2VH5(object e)
+		{
+			((BackgroundWorker)e).RunWorkerAsync();
+		}
+		internal static void AGXo0Jq3GLJGikLpeG(object e, object o)
+		{
+			((XDVSMediaPlayer)e).Init((string)o);
+		}
+		internal static void MrY4ZSFCgK9Vi3DQDpT(object e)
+		{
+			((XDVSMediaPlayer)e).Close();
+		}
+		internal static void ciZLtxFNT4GiXB9Yxn6(object e, object o)
+		{
+			((XDVSMediaPlayer)e).Open((string)o);
+		}
+		internal static ulong xvhjrmF7bbJsvg7CKx9(object e)
+		{
+			return ((DVSMediaException)e).ErrorCode;
+		}
+		internal static Size wq6Jv3FWkMxe1rClR7C(object e)
+		{
+			return ((Control)e).ClientSize;
+		}
+		internal static void zx7fbHFbZUE7fwJt35w(object e)
+		{
+			((Form)e).Activate();
+		}
+		/// <summary>
+		/// Puts the suffix between the file's name and its extension.
+		/// </summary>
+		internal static object Iy6sKO3WRHereh9OaS(object e, object o)
+		{
+			return Path.Combine(Path.GetDirectoryName((string)e), Path.GetFileNameWithoutExtension((string)e) + (string)o + Path.GetExtension((string)e));
+		}
+		internal static void HNScnkEwvVvRuE3vjv(object e, object o)
+		{
+			MessageBox.Show((string)e, (string)o, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+		internal static void pDQHgoP9UsgkFUewmW(object e, int o)
+		{
+			((Preset)e).SetValue(0, o);
+		}
+		internal static void Xw4OaXZpRssKRb2331(object e, int o)
+		{
+			((Preset)e).SetValue(1, o);
+		}
+		internal static void go4C6UzaLdBbwpdk3H(object e, int o)
+		{
+			((Preset)e).SetValue(2, o);
+		}
+		internal static void eivZEBFDqJr8yKLageI(object e, int o)
+		{
+			((Preset)e).SetValue(3, o);
+		}
+		internal static void qO7LwaFFWBuDINi31LB(object e, int o)
+		{
+			((Preset)e).SetValue(4, o);
+		}
+		internal static void OZTdXmFQS5BAmDwnDUR(object e, int o)
+		{
+			((Preset)e).SetValue(5, o);
+		}
+		internal static void L2P9EXFm6usuUFeo2En(object e, int o)
+		{
+			((Preset)e).SetValue(6, o);
+		}
+		internal static void aBjIKvF4mst6LK8TtWn(object e, int o)
+		{
+			((Preset)e).SetValue(7, o);
+		}
+		internal static void ixKRleFfoYRgIH7kgDa(object e, int o)
+		{
+			((Preset)e).SetValue(8, o);
+		}
+		#endregion
+	}
+}
