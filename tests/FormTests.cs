@@ -130,7 +130,7 @@ namespace Tests
 				main = App.NewMain();
 				Assert.Equal(new Rectangle(50, 60, 700, 560), main.Bounds);
 
-				App.Open(main, App.Video("long.mp4", "-f lavfi -i testsrc=d=60:s=320x240:r=25"));
+				App.Open(main, App.Video("long.mp4", "-f lavfi -i testsrc=d=180:s=320x240:r=25"));
 				App.Get<TextBox>(main, "PathBox").Text = Path.Combine(App.Dir, "closing.mp4");
 				App.Click(main, "OnSaveClick");
 				Assert.Equal(StringResources.CloseQuestion, App.Answer(main.Close, App.Press(DialogResult.No)));

@@ -77,7 +77,8 @@ namespace Tests
 			App.Run(() =>
 			{
 				Main main = App.NewMain();
-				App.Open(main, App.Ten);
+				// Large enough for the save to take a few progress ticks.
+				App.Open(main, App.Video("ten-720p.mp4", "-f lavfi -i testsrc=d=10:s=1280x720:r=25 -f lavfi -i sine=d=10"));
 				App.Get<XDVSMediaPlayer>(main, "mediaPlayer").Delete(2000, 5000);
 				string output = Path.Combine(App.Dir, "cut.mp4");
 				File.Delete(output);
