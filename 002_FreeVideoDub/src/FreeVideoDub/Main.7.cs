@@ -145,8 +145,9 @@ namespace FreeVideoDub
 		{
 			// The end is taken on the next timer tick; a start past the cursor comes back to it
 			// first, so the start never passes the end.
-			if (zd7TNQVeV4 > (ulong)GetPlayerPosition(mediaPlayer))
-				zd7TNQVeV4 = (ulong)GetPlayerPosition(mediaPlayer);
+			ulong position = (ulong)GetPlayerPosition(mediaPlayer);
+			if (zd7TNQVeV4 > position)
+				zd7TNQVeV4 = position;
 			LulTduB33J = true;
 		}
 

@@ -17,13 +17,14 @@ namespace DVDVideoSoft.AppFx
 		protected readonly UpdateChecker updateChecker = new UpdateChecker();
 		public readonly int dpiX;
 
-		private SettingsProvider provider;
+		private readonly SettingsProvider provider;
 		private Splash splash;
 
 		public DvsMain()
 		{
 			appAsmName = GetType().Assembly.GetName().Name;
-			locMgr = new LocalizationManager(GetProvider());
+			provider = new SettingsProvider(appAsmName);
+			locMgr = new LocalizationManager(provider);
 			using (System.Drawing.Graphics g = CreateGraphics())
 			{
 				dpiX = (int)g.DpiX;
@@ -34,10 +35,6 @@ namespace DVDVideoSoft.AppFx
 
 		public SettingsProvider GetProvider()
 		{
-			if (provider == null)
-			{
-				provider = new SettingsProvider(GetType().Assembly.GetName().Name);
-			}
 			return provider;
 		}
 
@@ -49,12 +46,11 @@ namespace DVDVideoSoft.AppFx
 			Log.Info("Help page: " + Programs.GetProgramPageUrlSubstring(appAsmName));
 		}
 
+		/// <summary>
+		/// Nothing is held here to release: the program's own SaveConfig writes the settings.
+		/// </summary>
 		protected void OnFormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (!e.Cancel)
-			{
-				GetProvider().Save();
-			}
 		}
 
 		public void SetSplash(Splash splash)

@@ -146,28 +146,26 @@ namespace DVDVideoSoft.CDVSMediaPlayer
 				throw new DVSMediaException("Cannot open the media file: " + path, ErrorCannotOpen);
 			}
 
-			this.path = path;
-			frameRate = numerator / denominator;
-			timeLine = new List<TimeLine> { new TimeLine { Start = 0, End = seconds * 1000 } };
-			undoSteps.Clear();
-			redoSteps.Clear();
-			sceneCache.Clear();
-			clock.Reset();
-			basePosition = 0;
-			state = DVSMediaWrapper.EPlayerState.Paused;
+			Load(path, numerator / denominator, new List<TimeLine> { new TimeLine { Start = 0, End = seconds * 1000 } }, DVSMediaWrapper.EPlayerState.Paused);
 		}
 
 		public void Close()
 		{
-			path = null;
-			frameRate = 0;
-			timeLine = new List<TimeLine>();
+			Load(null, 0, new List<TimeLine>(), DVSMediaWrapper.EPlayerState.Closed);
+		}
+
+		// Takes a file (or none) at position 0, with no undo or redo steps and no scenes known.
+		void Load(string path, double frameRate, List<TimeLine> timeLine, DVSMediaWrapper.EPlayerState state)
+		{
+			this.path = path;
+			this.frameRate = frameRate;
+			this.timeLine = timeLine;
 			undoSteps.Clear();
 			redoSteps.Clear();
 			sceneCache.Clear();
 			clock.Reset();
 			basePosition = 0;
-			state = DVSMediaWrapper.EPlayerState.Closed;
+			this.state = state;
 		}
 
 		// Milliseconds of the edited timeline.
