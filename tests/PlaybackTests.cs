@@ -44,14 +44,16 @@ namespace Tests
 				App.Key(main, Keys.PageDown);
 				Assert.True(App.Position(main) > jump && jump > 0);
 
-				// A drag to the middle of the bar seeks there.
+				// A drag to a quarter of the bar seeks there.
 				RangeSelector bar = App.Get<RangeSelector>(main, "TrimSelector");
-				bar.Position = bar.Maximum / 2;
-				MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 2, 5, 0);
+				bar.Position = bar.Maximum / 4;
+				MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 4, 5, 0);
 				App.Call(main, "OnSelectorMouseDown", bar, mouse);
+				// A tick during the drag, long after the frame step, leaves the bar alone.
+				App.Tick(main);
 				App.Call(main, "HandleMouseActivity", bar, mouse);
 				App.Call(main, "OnSelectorMouseUp", bar, mouse);
-				Assert.InRange(App.Position(main), 4950, 5050);
+				Assert.InRange(App.Position(main), 2450, 2550);
 				main.Close();
 			});
 		}

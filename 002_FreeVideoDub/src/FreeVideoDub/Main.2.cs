@@ -65,7 +65,7 @@ namespace FreeVideoDub
         {
             Log.Info(StringLookup.Messages.GetString(1826));
             // The timer skips a paused player unless BntTjHIfb1 is set, so the position is copied
-            // here at once and the flag keeps later ticks in sync.
+            // here at once and the flag has the next tick copy it once more.
             PlayerPreviousFrame(mediaPlayer);
             TrimSelector.Position = GetMediaPosition();
             BntTjHIfb1 = true;
@@ -137,11 +137,12 @@ namespace FreeVideoDub
                 TrimSelector.Position = GetMediaPosition();
             }
 
-            // This method never clears BntTjHIfb1, so once a frame step sets it, every later tick
-            // copies the media position, even while paused.
+            // A frame step sets BntTjHIfb1; the next tick copies the media position, even while
+            // paused, then clears the flag so later ticks leave a drag alone.
             if (BntTjHIfb1)
             {
                 TrimSelector.Position = GetMediaPosition();
+                BntTjHIfb1 = false;
             }
 
             // This is a one-shot request. It takes the current player position as the range end,

@@ -536,8 +536,8 @@ namespace FreeVideoDub {
             AddFormClosedHandler(this, new System.Windows.Forms.FormClosedEventHandler(this.MainFormClosed));
             AddFormLoadHandler(this, new System.EventHandler(this.MainFormLoad));
             AddFormShownHandler(this, new System.EventHandler(this.CheckCodecSupport));
-            AddControlDropHandler(this, new System.Windows.Forms.DragEventHandler(this.HandleDragEnter));
-            AddControlDragEnterHandler(this, new System.Windows.Forms.DragEventHandler(this.HandleDragDrop));
+            AddControlDropHandler(this, new System.Windows.Forms.DragEventHandler(this.HandleDragDrop));
+            AddControlDragEnterHandler(this, new System.Windows.Forms.DragEventHandler(this.HandleDragEnter));
             AddControlHelpRequestedHandler(this, new System.Windows.Forms.HelpEventHandler(this.HelpRequested));
             AddKeyUpHandler(this, new System.Windows.Forms.KeyEventHandler(this.HandleKeyShortcuts));
             AddResizeHandler(this, new System.EventHandler(this.OnFormResized));

@@ -124,6 +124,7 @@ namespace FreeVideoDub
 
 		private void HandleDragDrop(object sender, DragEventArgs e)
 		{
+			HandleFileDrop(sender, e);
 		}
 
 		private void CheckCodecSupport(object sender, EventArgs e)
@@ -236,9 +237,9 @@ namespace FreeVideoDub
 			{
 				OutputPath = SaveDialog.FileName;
 				UE5NrS45Q();
-				// Saving over the input file is avoided by appending an index; the comparison is
-				// ordinal and case-sensitive, so a path differing only in case is not caught.
-				if (string.Equals(OutputPath, BNVIhhe5xA()))
+				// Saving over the input file is avoided by appending an index; the comparison
+				// ignores case, as a Windows file system does.
+				if (string.Equals(OutputPath, BNVIhhe5xA(), StringComparison.OrdinalIgnoreCase))
 				{
 					OutputPath = FileUtils.AppendIndexToFileName(OutputPath);
 				}
