@@ -37,7 +37,7 @@ namespace FreeVideoDub
 		private bool LulTduB33J;
 		// Set by PlaySelection: the timer pauses the player past the selection end.
 		private bool yyfTr8B7PX;
-		// Set by a frame step: timer ticks copy the position to the trim bar even while paused.
+		// Set by a frame step: the next timer tick copies the position to the trim bar, even while paused.
 		private bool BntTjHIfb1;
 		private bool IsSeeking;
 		private bool ResumeAfterSeek;
