@@ -224,17 +224,17 @@ namespace FreeVideoDub
 		#endregion
 
 		#region Input and output
-		private string BNVIhhe5xA()
+		private string GetInputFile()
 		{
 			return NameBox.Text;
 		}
 
-		private bool apQxByf42(string filePath)
+		private bool CanOpenFile(string filePath)
 		{
 			return FileExists(filePath);
 		}
 
-		private void ylcIiL2fOx()
+		private void ResetSelection()
 		{
 			ClearSelection();
 			TrimSelector.Position = 0;
@@ -244,32 +244,32 @@ namespace FreeVideoDub
 		/// The default output: the input's name in the output folder, or beside the input when the
 		/// output goes with it.
 		/// </summary>
-		private void xDjb9enh3()
+		private void SetDefaultOutputPath()
 		{
 			string folder = GetProvider().GetBool(SettingsManager.PN.OutputSameAsInput.ToString())
-				? Path.GetDirectoryName(BNVIhhe5xA())
+				? Path.GetDirectoryName(GetInputFile())
 				: GetProvider().Get(Defs.PN.OutputFolder.ToString(), FileUtils.GetMyVideoFolderPath());
-			OutputPath = GetUniqueFileName(Path.Combine(folder, Path.GetFileName(BNVIhhe5xA())));
+			OutputPath = GetUniqueFileName(Path.Combine(folder, Path.GetFileName(GetInputFile())));
 			PathBox.Text = OutputPath;
 		}
 
-		private void UE5NrS45Q()
+		private void AddInputExtension()
 		{
 			// A name typed without an extension gets the input's one.
 			if (!Path.HasExtension(OutputPath))
-				OutputPath += Path.GetExtension(BNVIhhe5xA());
+				OutputPath += Path.GetExtension(GetInputFile());
 		}
 
 		private string GetInputFolder()
 		{
-			return BNVIhhe5xA() != "" ? Path.GetDirectoryName(BNVIhhe5xA()) : GetProvider().Get(Defs.PN.InputFolder.ToString(), "");
+			return GetInputFile() != "" ? Path.GetDirectoryName(GetInputFile()) : GetProvider().Get(Defs.PN.InputFolder.ToString(), "");
 		}
 
 		private void PrepareOutput()
 		{
 			OutputPath = (string)TrimText(PathBox.Text);
 			if (OutputPath == "")
-				xDjb9enh3();
+				SetDefaultOutputPath();
 			Do();
 			PathBox.Text = OutputPath;
 		}
@@ -310,8 +310,8 @@ namespace FreeVideoDub
 		#region Options, forms and messages
 		private void ApplySettings()
 		{
-			if (BNVIhhe5xA() != "")
-				xDjb9enh3();
+			if (GetInputFile() != "")
+				SetDefaultOutputPath();
 		}
 
 		private void RefreshControls()
@@ -329,7 +329,7 @@ namespace FreeVideoDub
 		/// <summary>
 		/// Player initialisation failed: nothing can be opened or sought.
 		/// </summary>
-		private void yaCUvaOSYKOuw8u09m()
+		private void DisablePlayerControls()
 		{
 			browseButton.Enabled = false;
 			TrimSelector.Enabled = false;
@@ -337,25 +337,25 @@ namespace FreeVideoDub
 
 		private void ShowErrorMessage(string message)
 		{
-			MessageBox.Show(message, LM00ouj0o9qXDk3q35(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(message, GetProgramName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
-		private string LM00ouj0o9qXDk3q35()
+		private string GetProgramName()
 		{
 			return Programs.GetHumanName(appAsmName);
 		}
 
-		private string T0D3jeSwFu12Hx8Qyw()
+		private string GetOpenFolderText()
 		{
 			return StringResources.OpenFolder;
 		}
 
-		private string eea7E0UII3QTUkLlbB()
+		private string GetPlayText()
 		{
 			return StringResources.Play;
 		}
 
-		private string Swi4UCnbiPEDmSCJCi()
+		private string GetPauseText()
 		{
 			return StringResources.Pause;
 		}
@@ -422,46 +422,46 @@ namespace FreeVideoDub
 		{
 			return mmcoreWrapper.GetStatus();
 		}
-		internal static void uPt8vig6QCROHkPGnE(object e)
+		internal static void RemoveAllToolTips(object e)
 		{
 			((ToolTip)e).RemoveAll();
 		}
-		internal static void ayFvaxk7K0kZyH2VH5(object e)
+		internal static void StartWorker(object e)
 		{
 			((BackgroundWorker)e).RunWorkerAsync();
 		}
-		internal static void AGXo0Jq3GLJGikLpeG(object e, object o)
+		internal static void InitPlayer(object e, object o)
 		{
 			((XDVSMediaPlayer)e).Init((string)o);
 		}
-		internal static void MrY4ZSFCgK9Vi3DQDpT(object e)
+		internal static void ClosePlayer(object e)
 		{
 			((XDVSMediaPlayer)e).Close();
 		}
-		internal static void ciZLtxFNT4GiXB9Yxn6(object e, object o)
+		internal static void OpenPlayerFile(object e, object o)
 		{
 			((XDVSMediaPlayer)e).Open((string)o);
 		}
-		internal static ulong xvhjrmF7bbJsvg7CKx9(object e)
+		internal static ulong GetMediaErrorCode(object e)
 		{
 			return ((DVSMediaException)e).ErrorCode;
 		}
-		internal static Size wq6Jv3FWkMxe1rClR7C(object e)
+		internal static Size GetControlClientSize(object e)
 		{
 			return ((Control)e).ClientSize;
 		}
-		internal static void zx7fbHFbZUE7fwJt35w(object e)
+		internal static void ActivateForm(object e)
 		{
 			((Form)e).Activate();
 		}
 		/// <summary>
 		/// Puts the suffix between the file's name and its extension.
 		/// </summary>
-		internal static object Iy6sKO3WRHereh9OaS(object e, object o)
+		internal static object AddFileNameSuffix(object e, object o)
 		{
 			return Path.Combine(Path.GetDirectoryName((string)e), Path.GetFileNameWithoutExtension((string)e) + (string)o + Path.GetExtension((string)e));
 		}
-		internal static void HNScnkEwvVvRuE3vjv(object e, object o)
+		internal static void ShowWarningMessage(object e, object o)
 		{
 			MessageBox.Show((string)e, (string)o, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}

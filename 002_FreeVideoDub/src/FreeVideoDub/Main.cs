@@ -15,10 +15,10 @@ namespace FreeVideoDub
 	{
 		private void SetToolTips()
 		{
-			uPt8vig6QCROHkPGnE(toolTip);
+			RemoveAllToolTips(toolTip);
 			toolTip.SetToolTip(goToBeginButton, string.Format(StringLookup.Messages.slyjACeXUP(300), StringResources.GoToBegin));
-			toolTip.SetToolTip(togglePlayButton, string.Format(StringLookup.Messages.slyjACeXUP(324), eea7E0UII3QTUkLlbB()));
-			toolTip.SetToolTip(stopButton, string.Format(StringLookup.Messages.slyjACeXUP(360), Swi4UCnbiPEDmSCJCi()));
+			toolTip.SetToolTip(togglePlayButton, string.Format(StringLookup.Messages.slyjACeXUP(324), GetPlayText()));
+			toolTip.SetToolTip(stopButton, string.Format(StringLookup.Messages.slyjACeXUP(360), GetPauseText()));
 			toolTip.SetToolTip(previousFrameButton, string.Format(StringLookup.Messages.slyjACeXUP(396), StringResources.PreviousFrame));
 			toolTip.SetToolTip(nextFrameButton, string.Format(StringLookup.Messages.slyjACeXUP(430), StringResources.NextFrame));
 			toolTip.SetToolTip(goToEndButton, string.Format(StringLookup.Messages.slyjACeXUP(466), StringResources.GoToEnd));
@@ -51,7 +51,7 @@ namespace FreeVideoDub
 				Log.Trace(StringLookup.Messages.slyjACeXUP(766));
 			}
 			locMgr.ApplyCultureForAll(null);
-			ayFvaxk7K0kZyH2VH5(backgroundWorker);
+			StartWorker(backgroundWorker);
 			PathBox.Text = OutputPath;
 			if (Log.IsTraceEnabled)
 			{
@@ -68,22 +68,22 @@ namespace FreeVideoDub
 				{
 					Directory.SetCurrentDirectory(libraryPath);
 				}
-				AGXo0Jq3GLJGikLpeG(mediaPlayer, StringLookup.Messages.slyjACeXUP(826));
+				InitPlayer(mediaPlayer, StringLookup.Messages.slyjACeXUP(826));
 			}
 			catch (DVSMediaException ex)
 			{
 				ShowErrorMessage(ex.Message);
-				yaCUvaOSYKOuw8u09m();
+				DisablePlayerControls();
 			}
 			catch (Exception ex2)
 			{
 				ShowErrorMessage(ex2.Message);
-				yaCUvaOSYKOuw8u09m();
+				DisablePlayerControls();
 			}
 			// Restore runs after both catch blocks, so the original directory comes back whether
 			// or not initialization threw.
 			Directory.SetCurrentDirectory(currentDirectory);
-			OpenFolderLink.Text = T0D3jeSwFu12Hx8Qyw();
+			OpenFolderLink.Text = GetOpenFolderText();
 			// DPI scaling is initialized once, on the first load only.
 			if (!dpiScaler.Initialized)
 			{
@@ -134,7 +134,7 @@ namespace FreeVideoDub
 			int warningShown = Regedit.ReadInt(false, Programs.GetRegKey(appAsmName), codecFlagName, 0);
 			if (warningShown == 0)
 			{
-				HNScnkEwvVvRuE3vjv(StringResources.VideoDubNotSupportSomeCodecs, LM00ouj0o9qXDk3q35());
+				ShowWarningMessage(StringResources.VideoDubNotSupportSomeCodecs, GetProgramName());
 				// The flag is written only after the warning call returns, so an exception while
 				// showing it leaves the warning pending for next time.
 				Regedit.WriteValue(false, Programs.GetRegKey(appAsmName), codecFlagName, 1);
@@ -151,17 +151,17 @@ namespace FreeVideoDub
 			Log.Info(StringLookup.Messages.slyjACeXUP(866));
 			// Without a current input file the dialog starts in the user's video folder; otherwise
 			// it starts beside that file.
-			if (string.IsNullOrEmpty(BNVIhhe5xA()))
+			if (string.IsNullOrEmpty(GetInputFile()))
 			{
 				openFileDialog.InitialDirectory = FileUtils.GetMyVideoFolderPath();
 			}
 			else
 			{
-				openFileDialog.InitialDirectory = Path.GetDirectoryName(BNVIhhe5xA());
+				openFileDialog.InitialDirectory = Path.GetDirectoryName(GetInputFile());
 			}
 			// The file is loaded only if the dialog was accepted and the selected path passes the
 			// check; LoadVideo's return code is ignored here.
-			if (openFileDialog.ShowDialog(this) == DialogResult.OK && apQxByf42(openFileDialog.FileName))
+			if (openFileDialog.ShowDialog(this) == DialogResult.OK && CanOpenFile(openFileDialog.FileName))
 			{
 				LoadVideo(openFileDialog.FileName);
 			}
@@ -185,7 +185,7 @@ namespace FreeVideoDub
 
 		private string GetUniqueFileName(string filePath)
 		{
-			string result = (string)Iy6sKO3WRHereh9OaS(filePath, StringLookup.Messages.slyjACeXUP(946));
+			string result = (string)AddFileNameSuffix(filePath, StringLookup.Messages.slyjACeXUP(946));
 			// Only one index is appended; whether that name is itself free depends on
 			// FileUtils.AppendIndexToFileName.
 			if (File.Exists(result))
@@ -199,14 +199,14 @@ namespace FreeVideoDub
 		{
 			try
 			{
-				MrY4ZSFCgK9Vi3DQDpT(mediaPlayer);
-				ciZLtxFNT4GiXB9Yxn6(mediaPlayer, filePath);
+				ClosePlayer(mediaPlayer);
+				OpenPlayerFile(mediaPlayer, filePath);
 			}
 			catch (DVSMediaException ex)
 			{
 				// Error code 25 returns -2 without clearing the name box or showing a message,
 				// unlike every other media failure, which returns -1.
-				if (xvhjrmF7bbJsvg7CKx9(ex) == 25ul)
+				if (GetMediaErrorCode(ex) == 25ul)
 				{
 					return -2;
 				}
@@ -217,15 +217,15 @@ namespace FreeVideoDub
 			}
 			// These updates run only after the player opened the file; failure paths return before
 			// touching the duration or trim controls.
-			ylcIiL2fOx();
+			ResetSelection();
 			NameBox.Text = filePath;
 			totalDurationLabel.Text = FormatTime((long)GetPlayerDuration(mediaPlayer));
 			// The trim selector's range is set in pixels from the control's width rather than from
 			// the video duration.
-			TrimSelector.Maximum = wq6Jv3FWkMxe1rClR7C(TrimSelector).Width;
-			xDjb9enh3();
+			TrimSelector.Maximum = GetControlClientSize(TrimSelector).Width;
+			SetDefaultOutputPath();
 			ShowOpenFolderLink(OpenFolderLink, OutputPath, false);
-			zx7fbHFbZUE7fwJt35w(this);
+			ActivateForm(this);
 			RefreshPlayer(mediaPlayer);
 			return 0;
 		}
@@ -236,10 +236,10 @@ namespace FreeVideoDub
 			if (SaveDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				OutputPath = SaveDialog.FileName;
-				UE5NrS45Q();
+				AddInputExtension();
 				// Saving over the input file is avoided by appending an index; the comparison
 				// ignores case, as a Windows file system does.
-				if (string.Equals(OutputPath, BNVIhhe5xA(), StringComparison.OrdinalIgnoreCase))
+				if (string.Equals(OutputPath, GetInputFile(), StringComparison.OrdinalIgnoreCase))
 				{
 					OutputPath = FileUtils.AppendIndexToFileName(OutputPath);
 				}
