@@ -103,7 +103,7 @@ namespace Tests
 				// Shift+Space while paused plays the selection.
 				App.Key(main, Keys.Shift | Keys.Space);
 				Assert.False(player.IsPaused);
-				Assert.True(App.Get<bool>(main, "yyfTr8B7PX"));
+				Assert.True(App.Get<bool>(main, "stopAtSelectionEnd"));
 				main.Close();
 			});
 		}

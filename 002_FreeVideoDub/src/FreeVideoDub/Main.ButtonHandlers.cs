@@ -14,7 +14,7 @@ namespace FreeVideoDub
     public partial class Main : DvsMain
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Do()
+        void ConfirmOverwrite()
         {
             // Answering Yes keeps OutputPath and the existing file is written over. Any other
             // answer switches to a name with an index appended.
@@ -36,7 +36,7 @@ namespace FreeVideoDub
             sm.SetProperty(SettingsManager.PN.MainWindowTopPos.ToString(), GetControlTop(this));
             sm.SetProperty(SettingsManager.PN.MainWindowWidth.ToString(), GetControlWidth(this));
             sm.SetProperty(SettingsManager.PN.MainWindowHeight.ToString(), GetControlHeight(this));
-            sm.SetProperty(SettingsManager.PN.NeedSaveToAVI.ToString(), AWlTETwv78);
+            sm.SetProperty(SettingsManager.PN.NeedSaveToAVI.ToString(), needSaveToAvi);
             sm.SetProperty(Defs.PN.InputFolder.ToString(), GetInputFolder());
             // All values are set first and then written in one Save call.
             sm.Save();
@@ -64,11 +64,11 @@ namespace FreeVideoDub
         void PreviousFrameButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(1826));
-            // The timer skips a paused player unless BntTjHIfb1 is set, so the position is copied
+            // The timer skips a paused player unless frameStepped is set, so the position is copied
             // here at once and the flag has the next tick copy it once more.
             PlayerPreviousFrame(mediaPlayer);
             TrimSelector.Position = GetMediaPosition();
-            BntTjHIfb1 = true;
+            frameStepped = true;
             Log.Info(StringLookup.Messages.GetString(1866));
         }
 
@@ -76,16 +76,16 @@ namespace FreeVideoDub
         void NextFrameButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(1906));
-            // Same as the previous-frame step: sync now and set BntTjHIfb1 so a paused player
+            // Same as the previous-frame step: sync now and set frameStepped so a paused player
             // still moves TrimSelector.
             PlayerNextFrame(mediaPlayer);
             TrimSelector.Position = GetMediaPosition();
-            BntTjHIfb1 = true;
+            frameStepped = true;
             Log.Info(StringLookup.Messages.GetString(1946));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void StartPalyback()
+        public void StartPlayback()
         {
             Log.Info(StringLookup.Messages.GetString(1986));
             Log.Info(StringLookup.Messages.GetString(2022));
@@ -131,36 +131,36 @@ namespace FreeVideoDub
             SetControlText(totalDurationLabel, FormatTime(GetPlayerDuration(mediaPlayer)));
 
             // TrimSelector follows playback only while the player runs and IsSeeking is clear. A
-            // paused player moves it only through BntTjHIfb1 below.
+            // paused player moves it only through frameStepped below.
             if (!IsSeeking && !IsPlayerPaused(mediaPlayer))
             {
                 TrimSelector.Position = GetMediaPosition();
             }
 
-            // A frame step sets BntTjHIfb1; the next tick copies the media position, even while
+            // A frame step sets frameStepped; the next tick copies the media position, even while
             // paused, then clears the flag so later ticks leave a drag alone.
-            if (BntTjHIfb1)
+            if (frameStepped)
             {
                 TrimSelector.Position = GetMediaPosition();
-                BntTjHIfb1 = false;
+                frameStepped = false;
             }
 
             // This is a one-shot request. It takes the current player position as the range end,
             // refreshes labels and selection, then clears the flag so later ticks keep that end.
-            if (LulTduB33J)
+            if (takeSelectionEnd)
             {
-                vn9Txrrf92 = (ulong)GetPlayerPosition(mediaPlayer);
+                selectionEnd = (ulong)GetPlayerPosition(mediaPlayer);
                 UpdateRangeLabels();
                 UpdateSelection();
-                LulTduB33J = false;
+                takeSelectionEnd = false;
             }
 
             // The flag is cleared before pausing, so this stop happens once per request. It is
-            // checked only on ticks, so the pause lands on the first tick past vn9Txrrf92 and can
+            // checked only on ticks, so the pause lands on the first tick past selectionEnd and can
             // overrun it by up to one timer interval.
-            if (!IsPlayerPaused(mediaPlayer) && yyfTr8B7PX && GetPlayerPosition(mediaPlayer) > vn9Txrrf92)
+            if (!IsPlayerPaused(mediaPlayer) && stopAtSelectionEnd && GetPlayerPosition(mediaPlayer) > selectionEnd)
             {
-                yyfTr8B7PX = false;
+                stopAtSelectionEnd = false;
                 PausePlayer(mediaPlayer);
             }
         }
@@ -168,13 +168,13 @@ namespace FreeVideoDub
         [MethodImpl(MethodImplOptions.NoInlining)]
         void UpdateRangeLabels()
         {
-            TrimSelector.RangeFrom = ToRangeValue(zd7TNQVeV4);
-            TrimSelector.RangeTo = ToRangeValue(vn9Txrrf92);
-            SetControlText(label1, FormatTime(zd7TNQVeV4));
-            SetControlText(endSelectionLabel, FormatTime(vn9Txrrf92));
-            // The length is end minus start, e.g. 12000 - 5000 gives 7000. vn9Txrrf92 is unsigned,
+            TrimSelector.RangeFrom = ToRangeValue(selectionStart);
+            TrimSelector.RangeTo = ToRangeValue(selectionEnd);
+            SetControlText(label1, FormatTime(selectionStart));
+            SetControlText(endSelectionLabel, FormatTime(selectionEnd));
+            // The length is end minus start, e.g. 12000 - 5000 gives 7000. selectionEnd is unsigned,
             // so the start must not exceed the end or the difference wraps to a huge value.
-            SetControlText(label3, FormatTime(vn9Txrrf92 - zd7TNQVeV4));
+            SetControlText(label3, FormatTime(selectionEnd - selectionStart));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -305,17 +305,17 @@ namespace FreeVideoDub
 		{
 			// The options form is created once and reused, so its event handlers and localization
 			// entry are added only once.
-			if (JRaTacyPZf == null)
+			if (optionsForm == null)
 			{
-				JRaTacyPZf = new OptionsForm(this);
-				JRaTacyPZf.Icon = this.Icon;
-				JRaTacyPZf.CultureChanged += OnCultureChanged;
+				optionsForm = new OptionsForm(this);
+				optionsForm.Icon = this.Icon;
+				optionsForm.CultureChanged += OnCultureChanged;
 
-				JRaTacyPZf.CheckUpdatesClicked+=new EventHandler<EventArgs>(OnCheckUpdatesRequested);
+				optionsForm.CheckUpdatesClicked+=new EventHandler<EventArgs>(OnCheckUpdatesRequested);
 
-				locMgr.Add((ILocalizable)JRaTacyPZf);
+				locMgr.Add((ILocalizable)optionsForm);
 			}
-			return JRaTacyPZf;
+			return optionsForm;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -31,21 +31,21 @@ namespace FreeVideoDub
 
 		private SelectionMode Selection;
 		// Selection start and end on the player's timeline, in milliseconds.
-		private ulong zd7TNQVeV4;
-		private ulong vn9Txrrf92;
+		private ulong selectionStart;
+		private ulong selectionEnd;
 		// Set by SetSelectionEnd: the next timer tick takes the position as the selection end.
-		private bool LulTduB33J;
+		private bool takeSelectionEnd;
 		// Set by PlaySelection: the timer pauses the player past the selection end.
-		private bool yyfTr8B7PX;
+		private bool stopAtSelectionEnd;
 		// Set by a frame step: the next timer tick copies the position to the trim bar, even while paused.
-		private bool BntTjHIfb1;
+		private bool frameStepped;
 		private bool IsSeeking;
 		private bool ResumeAfterSeek;
 		private bool HasMedia;
 		private string sourcePath;
 		// NeedSaveToAVI, kept in the settings.
-		private bool AWlTETwv78;
-		private OptionsForm JRaTacyPZf;
+		private bool needSaveToAvi;
+		private OptionsForm optionsForm;
 		private ShortcutsForm shortcutsForm;
 		private DpiLayoutAdjuster dpiScaler;
 		private readonly string codecFlagName = "CodecWarningShown";
@@ -64,7 +64,7 @@ namespace FreeVideoDub
 				Bounds = new Rectangle(provider.GetInt(SettingsManager.PN.MainWindowLeftPos.ToString(), Left), provider.GetInt(SettingsManager.PN.MainWindowTopPos.ToString(), Top),
 					provider.GetInt(SettingsManager.PN.MainWindowWidth.ToString(), Width), provider.GetInt(SettingsManager.PN.MainWindowHeight.ToString(), Height));
 			}
-			AWlTETwv78 = provider.GetBool(SettingsManager.PN.NeedSaveToAVI.ToString());
+			needSaveToAvi = provider.GetBool(SettingsManager.PN.NeedSaveToAVI.ToString());
 		}
 
 		protected override void Dispose(bool disposing)
@@ -133,10 +133,10 @@ namespace FreeVideoDub
 
 		private void SetSelectionStart()
 		{
-			zd7TNQVeV4 = (ulong)GetPlayerPosition(mediaPlayer);
+			selectionStart = (ulong)GetPlayerPosition(mediaPlayer);
 			// The start never passes the end: an end before it moves up to it.
-			if (vn9Txrrf92 < zd7TNQVeV4)
-				vn9Txrrf92 = zd7TNQVeV4;
+			if (selectionEnd < selectionStart)
+				selectionEnd = selectionStart;
 			UpdateRangeLabels();
 			UpdateSelection();
 		}
@@ -146,49 +146,49 @@ namespace FreeVideoDub
 			// The end is taken on the next timer tick; a start past the cursor comes back to it
 			// first, so the start never passes the end.
 			ulong position = (ulong)GetPlayerPosition(mediaPlayer);
-			if (zd7TNQVeV4 > position)
-				zd7TNQVeV4 = position;
-			LulTduB33J = true;
+			if (selectionStart > position)
+				selectionStart = position;
+			takeSelectionEnd = true;
 		}
 
 		private void ClearSelection()
 		{
-			zd7TNQVeV4 = 0;
-			vn9Txrrf92 = 0;
+			selectionStart = 0;
+			selectionEnd = 0;
 			UpdateRangeLabels();
 			UpdateSelection();
 		}
 
 		private void GoToSelectionStart()
 		{
-			SeekTo(zd7TNQVeV4);
+			SeekTo(selectionStart);
 		}
 
 		private void GoToSelectionEnd()
 		{
-			SeekTo(vn9Txrrf92);
+			SeekTo(selectionEnd);
 		}
 
 		private void PlaySelection()
 		{
-			SeekTo(zd7TNQVeV4);
-			yyfTr8B7PX = true;
+			SeekTo(selectionStart);
+			stopAtSelectionEnd = true;
 			StartPlayerPlayback(mediaPlayer);
 		}
 
 		private void DeleteSelection()
 		{
 			// Without a selection nothing is cut.
-			if (vn9Txrrf92 <= zd7TNQVeV4)
+			if (selectionEnd <= selectionStart)
 				return;
-			DeletePlayerRange(mediaPlayer, zd7TNQVeV4, vn9Txrrf92);
+			DeletePlayerRange(mediaPlayer, selectionStart, selectionEnd);
 			ClearSelection();
 			TrimSelector.Position = GetMediaPosition();
 		}
 
 		private void UpdateSelection()
 		{
-			TrimSelector.ShowRangePos = vn9Txrrf92 > zd7TNQVeV4;
+			TrimSelector.ShowRangePos = selectionEnd > selectionStart;
 		}
 
 		private void OnClearSelectionClick(object sender, EventArgs e)
@@ -270,7 +270,7 @@ namespace FreeVideoDub
 			OutputPath = (string)TrimText(PathBox.Text);
 			if (OutputPath == "")
 				SetDefaultOutputPath();
-			Do();
+			ConfirmOverwrite();
 			PathBox.Text = OutputPath;
 		}
 
