@@ -51,7 +51,7 @@ namespace Tests
 				App.Call(main, "OnSelectorMouseDown", bar, mouse);
 				// A tick during the drag, long after the frame step, leaves the bar alone.
 				App.Tick(main);
-				App.Call(main, "HandleMouseActivity", bar, mouse);
+				App.Call(main, "OnSelectorMouseMove", bar, mouse);
 				App.Call(main, "OnSelectorMouseUp", bar, mouse);
 				Assert.InRange(App.Position(main), 2450, 2550);
 				main.Close();

@@ -19,8 +19,8 @@ namespace Tests
 			{
 				Main main = App.NewMain();
 				App.Open(main, App.Video("colours.mp4", "-f lavfi -i color=red:d=2:s=160x120 -f lavfi -i color=white:d=2:s=160x120 -f lavfi -i color=blue:d=2:s=160x120 -filter_complex concat=n=3"));
-				App.Click(main, "FromCursorModeMenuItem_Click");
-				App.Click(main, "OnSensitivityClick");
+				App.Click(main, "MediumSensitivityMenuItem_Click");
+				App.Click(main, "OnNextSceneClick");
 				Assert.InRange(App.Position(main), 1950, 2050);
 				App.Key(main, Keys.S);
 				Assert.InRange(App.Position(main), 3950, 4050);
@@ -37,10 +37,10 @@ namespace Tests
 			{
 				Main main = App.NewMain();
 				App.Open(main, App.Video("faint.mp4", "-f lavfi -i color=0x808080:d=3:s=160x120 -f lavfi -i color=0x8C8C8C:d=3:s=160x120 -filter_complex concat=n=2"));
-				App.Click(main, "AllModeMenuItem_Click");
+				App.Click(main, "LowSensitivityMenuItem_Click");
 				App.Key(main, Keys.S);
 				Assert.Equal(0, App.Position(main));
-				App.Click(main, "SelectionModeMenuItem_Click");
+				App.Click(main, "HighSensitivityMenuItem_Click");
 				App.Key(main, Keys.S);
 				Assert.InRange(App.Position(main), 2950, 3050);
 				main.Close();

@@ -41,32 +41,32 @@ namespace Tests
 				Main main = App.NewMain();
 				App.Open(main, App.Ten);
 				// A delete with no selection changes nothing.
-				App.Click(main, "OnCloseRequested");
+				App.Click(main, "OnDeleteClick");
 				Assert.Equal("00:00:10.000", Total(main));
 
 				Select(main, 2000, 5000);
-				Assert.Equal("00:00:02.000", App.Text(main, "label1"));
+				Assert.Equal("00:00:02.000", App.Text(main, "startSelectionLabel"));
 				Assert.Equal("00:00:05.000", App.Text(main, "endSelectionLabel"));
-				Assert.Equal("00:00:03.000", App.Text(main, "label3"));
-				App.Click(main, "OnCloseRequested");
+				Assert.Equal("00:00:03.000", App.Text(main, "selectionDurationLabel"));
+				App.Click(main, "OnDeleteClick");
 				Assert.Equal("00:00:07.000", Total(main));
 				Select(main, 1000, 2000);
 				App.Key(main, Keys.Delete);
 				Assert.Equal("00:00:06.000", Total(main));
-				App.Click(main, "OnStopClick");
+				App.Click(main, "OnUndoClick");
 				Assert.Equal("00:00:07.000", Total(main));
-				App.Click(main, "OnPauseClick");
+				App.Click(main, "OnRedoClick");
 				Assert.Equal("00:00:06.000", Total(main));
 
 				// A start set past the end brings the end to it.
 				Select(main, 3000, 4000);
 				App.Get<XDVSMediaPlayer>(main, "mediaPlayer").Seek(4500);
 				App.Key(main, Keys.M);
-				Assert.Equal("00:00:00.000", App.Text(main, "label3"));
+				Assert.Equal("00:00:00.000", App.Text(main, "selectionDurationLabel"));
 
 				// Play selection stops past its end.
 				Select(main, 1000, 1500);
-				App.Click(main, "Action5Button_Click");
+				App.Click(main, "PlaySelectionButton_Click");
 				Thread.Sleep(700);
 				App.Tick(main);
 				XDVSMediaPlayer player = App.Get<XDVSMediaPlayer>(main, "mediaPlayer");
@@ -89,12 +89,12 @@ namespace Tests
 				Select(main, 1000, 3000);
 				App.Key(main, Keys.Delete);
 				Assert.Equal("0-1000 6000-10000", Kept(main));
-				App.Click(main, "OnStopClick");
+				App.Click(main, "OnUndoClick");
 				Assert.Equal("0-2000 5000-10000", Kept(main));
 				// A new delete after an undo drops the redo step.
 				Select(main, 0, 1000);
 				App.Key(main, Keys.Delete);
-				App.Click(main, "OnPauseClick");
+				App.Click(main, "OnRedoClick");
 				Assert.Equal("1000-2000 5000-10000", Kept(main));
 				main.Close();
 			});

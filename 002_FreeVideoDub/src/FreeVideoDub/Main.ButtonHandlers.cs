@@ -45,7 +45,7 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action1Button_Click(object sender, EventArgs e)
+        void GoToBeginButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(1662));
             GoToStart();
@@ -53,7 +53,7 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action2Button_Click(object sender, EventArgs e)
+        void GoToEndButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(1746));
             GoToEnd();
@@ -170,15 +170,15 @@ namespace FreeVideoDub
         {
             TrimSelector.RangeFrom = ToRangeValue(selectionStart);
             TrimSelector.RangeTo = ToRangeValue(selectionEnd);
-            SetControlText(label1, FormatTime(selectionStart));
+            SetControlText(startSelectionLabel, FormatTime(selectionStart));
             SetControlText(endSelectionLabel, FormatTime(selectionEnd));
             // The length is end minus start, e.g. 12000 - 5000 gives 7000. selectionEnd is unsigned,
             // so the start must not exceed the end or the difference wraps to a huge value.
-            SetControlText(label3, FormatTime(selectionEnd - selectionStart));
+            SetControlText(selectionDurationLabel, FormatTime(selectionEnd - selectionStart));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action3Button_Click(object sender, EventArgs e)
+        void TrimLeftButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2290));
             SetSelectionStart();
@@ -186,7 +186,7 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action4Button_Click(object sender, EventArgs e)
+        void TrimRightButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2382));
             SetSelectionEnd();
@@ -202,7 +202,7 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action5Button_Click(object sender, EventArgs e)
+        void PlaySelectionButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2574));
             PlaySelection();
@@ -210,7 +210,7 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action6Button_Click(object sender, EventArgs e)
+        void GoToStartSelectionButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2678));
             GoToSelectionStart();
@@ -218,7 +218,7 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void Action7Button_Click(object sender, EventArgs e)
+        void GoToEndSelectionButton_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2794));
             GoToSelectionEnd();
@@ -226,36 +226,36 @@ namespace FreeVideoDub
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void PreviewMenuButton_Click(object sender, EventArgs e)
+        void SensitivityButton_Click(object sender, EventArgs e)
         {
-            // An x of 0 and the control's own height put the menu under sensitivityLabel's left edge,
+            // An x of 0 and the control's own height put the menu under sensitivityButton's left edge,
             // e.g. a 24-pixel-tall control gives (0, 24).
-            ShowDropDownAt(sensitivityContextMenu, sensitivityLabel, 0, ReadControlHeight(sensitivityLabel));
+            ShowDropDownAt(sensitivityContextMenu, sensitivityButton, 0, ReadControlHeight(sensitivityButton));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void AllModeMenuItem_Click(object sender, EventArgs e)
+        void LowSensitivityMenuItem_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(2906));
             // This only records the mode and nothing is refreshed here. It takes effect wherever
-            // Selection is next read.
-            Selection = SelectionMode.Low;
+            // sensitivityLevel is next read.
+            sensitivityLevel = SensitivityLevel.Low;
             Log.Info(StringLookup.Messages.GetString(2966));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void FromCursorModeMenuItem_Click(object sender, EventArgs e)
+        void MediumSensitivityMenuItem_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(3026));
-            Selection = SelectionMode.Medium;
+            sensitivityLevel = SensitivityLevel.Medium;
             Log.Info(StringLookup.Messages.GetString(3092));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void SelectionModeMenuItem_Click(object sender, EventArgs e)
+        void HighSensitivityMenuItem_Click(object sender, EventArgs e)
         {
             Log.Info(StringLookup.Messages.GetString(3158));
-            Selection = SelectionMode.High;
+            sensitivityLevel = SensitivityLevel.High;
             Log.Info(StringLookup.Messages.GetString(3220));
         }
     }

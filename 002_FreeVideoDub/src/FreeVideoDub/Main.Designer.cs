@@ -38,17 +38,17 @@ namespace FreeVideoDub {
             this.playSelectionButton = new System.Windows.Forms.Button();
             this.trimRightButton = new System.Windows.Forms.Button();
             this.trimLeftButton = new System.Windows.Forms.Button();
-            this.sensitivityLabel = new System.Windows.Forms.Button();
+            this.sensitivityButton = new System.Windows.Forms.Button();
             this.scanNextButton = new System.Windows.Forms.Button();
             this.togglePlayButton = new System.Windows.Forms.Button();
             this.stopButton = new System.Windows.Forms.Button();
             this.previousFrameButton = new System.Windows.Forms.Button();
             this.nextFrameButton = new System.Windows.Forms.Button();
             this.goToEndButton = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.startSelectionLabel = new System.Windows.Forms.Label();
             this.totalDurationLabel = new System.Windows.Forms.Label();
             this.endSelectionLabel = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.selectionDurationLabel = new System.Windows.Forms.Label();
             this.cursorPositionLabel = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.goToBeginButton = new System.Windows.Forms.Button();
@@ -84,21 +84,21 @@ namespace FreeVideoDub {
             SetMenuItemCheckOnClick(this.sensitivityMenuItem1, true);
             SetToolStripItemName(this.sensitivityMenuItem1, StringLookup.Messages.slyjACeXUP(5162));
             ApplyComponentResources(resources, this.sensitivityMenuItem1, StringLookup.Messages.slyjACeXUP(5206));
-            AddToolStripItemClick(this.sensitivityMenuItem1, new System.EventHandler(this.AllModeMenuItem_Click));
+            AddToolStripItemClick(this.sensitivityMenuItem1, new System.EventHandler(this.LowSensitivityMenuItem_Click));
             // 
             // sensitivityMenuItem2
             // 
             SetMenuItemCheckOnClick(this.sensitivityMenuItem2, true);
             SetToolStripItemName(this.sensitivityMenuItem2, StringLookup.Messages.slyjACeXUP(5250));
             ApplyComponentResources(resources, this.sensitivityMenuItem2, StringLookup.Messages.slyjACeXUP(5300));
-            AddToolStripItemClick(this.sensitivityMenuItem2, new System.EventHandler(this.FromCursorModeMenuItem_Click));
+            AddToolStripItemClick(this.sensitivityMenuItem2, new System.EventHandler(this.MediumSensitivityMenuItem_Click));
             // 
             // sensitivityMenuItem3
             // 
             SetMenuItemCheckOnClick(this.sensitivityMenuItem3, true);
             SetToolStripItemName(this.sensitivityMenuItem3, StringLookup.Messages.slyjACeXUP(5350));
             ApplyComponentResources(resources, this.sensitivityMenuItem3, StringLookup.Messages.slyjACeXUP(5396));
-            AddToolStripItemClick(this.sensitivityMenuItem3, new System.EventHandler(this.SelectionModeMenuItem_Click));
+            AddToolStripItemClick(this.sensitivityMenuItem3, new System.EventHandler(this.HighSensitivityMenuItem_Click));
             // 
             // openFileDialog
             // 
@@ -197,7 +197,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.scanPrevButton, FreeVideoDub.Properties.Resources.prev_scene);
             SetControlName(this.scanPrevButton, StringLookup.Messages.slyjACeXUP(6176));
             SetButtonUseVisualStyleBackColor(this.scanPrevButton, false);
-            AddControlClickHandler(this.scanPrevButton, new System.EventHandler(this.OnSensitivityRefresh));
+            AddControlClickHandler(this.scanPrevButton, new System.EventHandler(this.OnPreviousSceneClick));
             // 
             // shortcutsButton
             // 
@@ -215,7 +215,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.redoButton, FreeVideoDub.Properties.Resources.redo);
             SetControlName(this.redoButton, StringLookup.Messages.slyjACeXUP(6282));
             SetButtonUseVisualStyleBackColor(this.redoButton, false);
-            AddControlClickHandler(this.redoButton, new System.EventHandler(this.OnPauseClick));
+            AddControlClickHandler(this.redoButton, new System.EventHandler(this.OnRedoClick));
             // 
             // undoButton
             // 
@@ -224,7 +224,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.undoButton, FreeVideoDub.Properties.Resources.undo);
             SetControlName(this.undoButton, StringLookup.Messages.slyjACeXUP(6330));
             SetButtonUseVisualStyleBackColor(this.undoButton, false);
-            AddControlClickHandler(this.undoButton, new System.EventHandler(this.OnStopClick));
+            AddControlClickHandler(this.undoButton, new System.EventHandler(this.OnUndoClick));
             // 
             // deleteButton
             // 
@@ -233,7 +233,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.deleteButton, FreeVideoDub.Properties.Resources.delete);
             SetControlName(this.deleteButton, StringLookup.Messages.slyjACeXUP(6400));
             SetButtonUseVisualStyleBackColor(this.deleteButton, false);
-            AddControlClickHandler(this.deleteButton, new System.EventHandler(this.OnCloseRequested));
+            AddControlClickHandler(this.deleteButton, new System.EventHandler(this.OnDeleteClick));
             // 
             // goToEndSelectionButton
             // 
@@ -242,7 +242,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToEndSelectionButton, FreeVideoDub.Properties.Resources.end_selection);
             SetControlName(this.goToEndSelectionButton, StringLookup.Messages.slyjACeXUP(6478));
             SetButtonUseVisualStyleBackColor(this.goToEndSelectionButton, false);
-            AddControlClickHandler(this.goToEndSelectionButton, new System.EventHandler(this.Action7Button_Click));
+            AddControlClickHandler(this.goToEndSelectionButton, new System.EventHandler(this.GoToEndSelectionButton_Click));
             // 
             // goToStartSelectionButton
             // 
@@ -251,7 +251,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToStartSelectionButton, FreeVideoDub.Properties.Resources.start_selection);
             SetControlName(this.goToStartSelectionButton, StringLookup.Messages.slyjACeXUP(6546));
             SetButtonUseVisualStyleBackColor(this.goToStartSelectionButton, false);
-            AddControlClickHandler(this.goToStartSelectionButton, new System.EventHandler(this.Action6Button_Click));
+            AddControlClickHandler(this.goToStartSelectionButton, new System.EventHandler(this.GoToStartSelectionButton_Click));
             // 
             // clearSelectionButton
             // 
@@ -269,7 +269,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.playSelectionButton, FreeVideoDub.Properties.Resources.play_selection);
             SetControlName(this.playSelectionButton, StringLookup.Messages.slyjACeXUP(6712));
             SetButtonUseVisualStyleBackColor(this.playSelectionButton, false);
-            AddControlClickHandler(this.playSelectionButton, new System.EventHandler(this.Action5Button_Click));
+            AddControlClickHandler(this.playSelectionButton, new System.EventHandler(this.PlaySelectionButton_Click));
             // 
             // trimRightButton
             // 
@@ -278,7 +278,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.trimRightButton, FreeVideoDub.Properties.Resources.trim_right);
             SetControlName(this.trimRightButton, StringLookup.Messages.slyjACeXUP(6786));
             SetButtonUseVisualStyleBackColor(this.trimRightButton, false);
-            AddControlClickHandler(this.trimRightButton, new System.EventHandler(this.Action4Button_Click));
+            AddControlClickHandler(this.trimRightButton, new System.EventHandler(this.TrimRightButton_Click));
             // 
             // trimLeftButton
             // 
@@ -287,17 +287,17 @@ namespace FreeVideoDub {
             SetButtonImage(this.trimLeftButton, FreeVideoDub.Properties.Resources.trim_left);
             SetControlName(this.trimLeftButton, StringLookup.Messages.slyjACeXUP(6848));
             SetButtonUseVisualStyleBackColor(this.trimLeftButton, false);
-            AddControlClickHandler(this.trimLeftButton, new System.EventHandler(this.Action3Button_Click));
+            AddControlClickHandler(this.trimLeftButton, new System.EventHandler(this.TrimLeftButton_Click));
             // 
-            // sensitivityLabel
+            // sensitivityButton
             // 
-            ApplyComponentResources(resources, this.sensitivityLabel, StringLookup.Messages.slyjACeXUP(6878));
-            SetControlBackColor(this.sensitivityLabel, GetTransparentColor());
-            SetControlContextMenuStrip(this.sensitivityLabel, this.sensitivityContextMenu);
-            SetButtonImage(this.sensitivityLabel, FreeVideoDub.Properties.Resources.sensitivity);
-            SetControlName(this.sensitivityLabel, StringLookup.Messages.slyjACeXUP(6914));
-            SetButtonUseVisualStyleBackColor(this.sensitivityLabel, false);
-            AddControlClickHandler(this.sensitivityLabel, new System.EventHandler(this.PreviewMenuButton_Click));
+            ApplyComponentResources(resources, this.sensitivityButton, StringLookup.Messages.slyjACeXUP(6878));
+            SetControlBackColor(this.sensitivityButton, GetTransparentColor());
+            SetControlContextMenuStrip(this.sensitivityButton, this.sensitivityContextMenu);
+            SetButtonImage(this.sensitivityButton, FreeVideoDub.Properties.Resources.sensitivity);
+            SetControlName(this.sensitivityButton, StringLookup.Messages.slyjACeXUP(6914));
+            SetButtonUseVisualStyleBackColor(this.sensitivityButton, false);
+            AddControlClickHandler(this.sensitivityButton, new System.EventHandler(this.SensitivityButton_Click));
             // 
             // scanNextButton
             // 
@@ -306,7 +306,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.scanNextButton, FreeVideoDub.Properties.Resources.next_scene);
             SetControlName(this.scanNextButton, StringLookup.Messages.slyjACeXUP(6984));
             SetButtonUseVisualStyleBackColor(this.scanNextButton, false);
-            AddControlClickHandler(this.scanNextButton, new System.EventHandler(this.OnSensitivityClick));
+            AddControlClickHandler(this.scanNextButton, new System.EventHandler(this.OnNextSceneClick));
             // 
             // togglePlayButton
             // 
@@ -351,12 +351,12 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToEndButton, FreeVideoDub.Properties.Resources.end);
             SetControlName(this.goToEndButton, StringLookup.Messages.slyjACeXUP(7238));
             SetButtonUseVisualStyleBackColor(this.goToEndButton, false);
-            AddControlClickHandler(this.goToEndButton, new System.EventHandler(this.Action2Button_Click));
+            AddControlClickHandler(this.goToEndButton, new System.EventHandler(this.GoToEndButton_Click));
             // 
-            // label1
+            // startSelectionLabel
             // 
-            ApplyComponentResources(resources, this.label1, StringLookup.Messages.slyjACeXUP(7262));
-            SetControlName(this.label1, StringLookup.Messages.slyjACeXUP(7288));
+            ApplyComponentResources(resources, this.startSelectionLabel, StringLookup.Messages.slyjACeXUP(7262));
+            SetControlName(this.startSelectionLabel, StringLookup.Messages.slyjACeXUP(7288));
             // 
             // totalDurationLabel
             // 
@@ -368,10 +368,10 @@ namespace FreeVideoDub {
             ApplyComponentResources(resources, this.endSelectionLabel, StringLookup.Messages.slyjACeXUP(7378));
             SetControlName(this.endSelectionLabel, StringLookup.Messages.slyjACeXUP(7404));
             // 
-            // label3
+            // selectionDurationLabel
             // 
-            ApplyComponentResources(resources, this.label3, StringLookup.Messages.slyjACeXUP(7430));
-            SetControlName(this.label3, StringLookup.Messages.slyjACeXUP(7446));
+            ApplyComponentResources(resources, this.selectionDurationLabel, StringLookup.Messages.slyjACeXUP(7430));
+            SetControlName(this.selectionDurationLabel, StringLookup.Messages.slyjACeXUP(7446));
             // 
             // cursorPositionLabel
             // 
@@ -390,7 +390,7 @@ namespace FreeVideoDub {
             SetButtonImage(this.goToBeginButton, FreeVideoDub.Properties.Resources.home);
             SetControlName(this.goToBeginButton, StringLookup.Messages.slyjACeXUP(7604));
             SetButtonUseVisualStyleBackColor(this.goToBeginButton, true);
-            AddControlClickHandler(this.goToBeginButton, new System.EventHandler(this.Action1Button_Click));
+            AddControlClickHandler(this.goToBeginButton, new System.EventHandler(this.GoToBeginButton_Click));
             // 
             // optionsButton
             // 
@@ -445,8 +445,8 @@ namespace FreeVideoDub {
             this.TrimSelector.ThumbRadius = 8;
             this.TrimSelector.Type = DVDVideoSoft.Controls.RangeSelector.SliderType.RangeTrackBar;
             AddControlMouseDownHandler(this.TrimSelector, new System.Windows.Forms.MouseEventHandler(this.OnSelectorMouseDown));
-            AddControlMouseLeaveHandler(this.TrimSelector, new System.EventHandler(this.ResetHoverState));
-            AddControlMouseMoveHandler(this.TrimSelector, new System.Windows.Forms.MouseEventHandler(this.HandleMouseActivity));
+            AddControlMouseLeaveHandler(this.TrimSelector, new System.EventHandler(this.OnSelectorMouseLeave));
+            AddControlMouseMoveHandler(this.TrimSelector, new System.Windows.Forms.MouseEventHandler(this.OnSelectorMouseMove));
             AddControlMouseUpHandler(this.TrimSelector, new System.Windows.Forms.MouseEventHandler(this.OnSelectorMouseUp));
             // 
             // mediaPlayer
@@ -512,17 +512,17 @@ namespace FreeVideoDub {
             AddChildControl(GetChildControls(this), this.playSelectionButton);
             AddChildControl(GetChildControls(this), this.trimRightButton);
             AddChildControl(GetChildControls(this), this.trimLeftButton);
-            AddChildControl(GetChildControls(this), this.sensitivityLabel);
+            AddChildControl(GetChildControls(this), this.sensitivityButton);
             AddChildControl(GetChildControls(this), this.scanNextButton);
             AddChildControl(GetChildControls(this), this.togglePlayButton);
             AddChildControl(GetChildControls(this), this.stopButton);
             AddChildControl(GetChildControls(this), this.previousFrameButton);
             AddChildControl(GetChildControls(this), this.nextFrameButton);
             AddChildControl(GetChildControls(this), this.goToEndButton);
-            AddChildControl(GetChildControls(this), this.label1);
+            AddChildControl(GetChildControls(this), this.startSelectionLabel);
             AddChildControl(GetChildControls(this), this.totalDurationLabel);
             AddChildControl(GetChildControls(this), this.endSelectionLabel);
-            AddChildControl(GetChildControls(this), this.label3);
+            AddChildControl(GetChildControls(this), this.selectionDurationLabel);
             AddChildControl(GetChildControls(this), this.cursorPositionLabel);
             AddChildControl(GetChildControls(this), this.label4);
             AddChildControl(GetChildControls(this), this.goToBeginButton);
@@ -583,17 +583,17 @@ namespace FreeVideoDub {
         private System.Windows.Forms.Button playSelectionButton;
         private System.Windows.Forms.Button trimRightButton;
         private System.Windows.Forms.Button trimLeftButton;
-        private System.Windows.Forms.Button sensitivityLabel;
+        private System.Windows.Forms.Button sensitivityButton;
         private System.Windows.Forms.Button scanNextButton;
         private System.Windows.Forms.Button togglePlayButton;
         private System.Windows.Forms.Button stopButton;
         private System.Windows.Forms.Button previousFrameButton;
         private System.Windows.Forms.Button nextFrameButton;
         private System.Windows.Forms.Button goToEndButton;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label startSelectionLabel;
         private System.Windows.Forms.Label totalDurationLabel;
         private System.Windows.Forms.Label endSelectionLabel;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label selectionDurationLabel;
         private System.Windows.Forms.Label cursorPositionLabel;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button goToBeginButton;

@@ -20,22 +20,22 @@ namespace FreeVideoDub
 		}
 
 		#region Events
-		private void OnSensitivityClick(object sender, EventArgs e)
+		private void OnNextSceneClick(object sender, EventArgs e)
 		{
 			DvsMain.Log.Info(StringLookup.Messages.Get(3282));
 
-			// Low is the fallback: a Selection outside the three listed modes leaves the search at
+			// Low is the fallback: a sensitivityLevel outside the three listed levels leaves the search at
 			// Low sensitivity.
 			DVSMediaWrapper.ESensitive sensitivity = DVSMediaWrapper.ESensitive.Low;
-			switch (Selection)
+			switch (sensitivityLevel)
 			{
-				case SelectionMode.Low:
+				case SensitivityLevel.Low:
 					sensitivity = DVSMediaWrapper.ESensitive.Low;
 					break;
-				case SelectionMode.Medium:
+				case SensitivityLevel.Medium:
 					sensitivity = DVSMediaWrapper.ESensitive.Medium;
 					break;
-				case SelectionMode.High:
+				case SensitivityLevel.High:
 					sensitivity = DVSMediaWrapper.ESensitive.High;
 					break;
 			}
@@ -45,22 +45,22 @@ namespace FreeVideoDub
 			DvsMain.Log.Info(StringLookup.Messages.Get(3332));
 		}
 
-		private void OnSensitivityRefresh(object sender, EventArgs e)
+		private void OnPreviousSceneClick(object sender, EventArgs e)
 		{
 			DvsMain.Log.Info(StringLookup.Messages.Get(3400));
 
 			// Same mapping as the next-scene handler, with Low as the fallback; keep the two
 			// switches in step.
 			DVSMediaWrapper.ESensitive sensitivity = DVSMediaWrapper.ESensitive.Low;
-			switch (Selection)
+			switch (sensitivityLevel)
 			{
-				case SelectionMode.Low:
+				case SensitivityLevel.Low:
 					sensitivity = DVSMediaWrapper.ESensitive.Low;
 					break;
-				case SelectionMode.Medium:
+				case SensitivityLevel.Medium:
 					sensitivity = DVSMediaWrapper.ESensitive.Medium;
 					break;
-				case SelectionMode.High:
+				case SensitivityLevel.High:
 					sensitivity = DVSMediaWrapper.ESensitive.High;
 					break;
 			}
@@ -70,7 +70,7 @@ namespace FreeVideoDub
 			DvsMain.Log.Info(StringLookup.Messages.Get(3450));
 		}
 
-		private void OnCloseRequested(object sender, EventArgs e)
+		private void OnDeleteClick(object sender, EventArgs e)
 		{
 			DvsMain.Log.Info(StringLookup.Messages.Get(3500));
 			DeleteSelection();
@@ -78,9 +78,9 @@ namespace FreeVideoDub
 		}
 
 		/// <summary>
-		/// Despite the handler name, this undoes the last deletion on the player timeline.
+		/// Undoes the last deletion on the player timeline.
 		/// </summary>
-		private void OnStopClick(object sender, EventArgs e)
+		private void OnUndoClick(object sender, EventArgs e)
 		{
 			DvsMain.Log.Info(StringLookup.Messages.Get(3620));
 			UndoPlayerDelete(mediaPlayer);
@@ -88,9 +88,9 @@ namespace FreeVideoDub
 		}
 
 		/// <summary>
-		/// Despite the handler name, this redoes the last undone deletion.
+		/// Redoes the last undone deletion.
 		/// </summary>
-		private void OnPauseClick(object sender, EventArgs e)
+		private void OnRedoClick(object sender, EventArgs e)
 		{
 			DvsMain.Log.Info(StringLookup.Messages.Get(3700));
 			RedoPlayerDelete(mediaPlayer);
@@ -175,11 +175,11 @@ namespace FreeVideoDub
 
 			IsSeeking = true;
 			ResumeAfterSeek = false;
-			// HasMedia records whether the player was already paused, so mouse-up resumes playback
+			// WasPaused records whether the player was already paused, so mouse-up resumes playback
 			// only if the drag itself paused it.
-			HasMedia = IsPlayerPaused(mediaPlayer);
+			WasPaused = IsPlayerPaused(mediaPlayer);
 
-			if (!HasMedia)
+			if (!WasPaused)
 				PausePlayer(mediaPlayer);
 		}
 
@@ -204,7 +204,7 @@ namespace FreeVideoDub
 				SeekPlayer(mediaPlayer, position);
 			}
 
-			if (!HasMedia)
+			if (!WasPaused)
 				StartPlayerPlayback(mediaPlayer);
 		}
 		#endregion

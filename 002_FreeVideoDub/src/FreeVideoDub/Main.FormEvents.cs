@@ -117,7 +117,7 @@ namespace FreeVideoDub
 				case Keys.A:
 					// A null EventArgs is passed because this handler is reused as a shortcut, not
 					// raised by a control.
-					OnSensitivityRefresh(sender, null);
+					OnPreviousSceneClick(sender, null);
 					e.Handled = true;
 					break;
 				case Keys.M:
@@ -129,7 +129,7 @@ namespace FreeVideoDub
 					e.Handled = true;
 					break;
 				case Keys.S:
-					OnSensitivityClick(sender, null);
+					OnNextSceneClick(sender, null);
 					e.Handled = true;
 					break;
 				case Keys.X:
@@ -163,7 +163,7 @@ namespace FreeVideoDub
 
 			if (cckStatus == CutKitStatus.CT_PROC)
 			{
-				SaveProgress.Value = GetPlaybackProgress();
+				SaveProgress.Value = GetSavingProgress();
 			}
 			else if (cckStatus == CutKitStatus.CT_END)
 			{
@@ -197,7 +197,7 @@ namespace FreeVideoDub
 				SaveProgress.Value = 0;
 				StatusLabel.Text = "";
 
-				ShowErrorMessage(StringLookup.Messages.GetString(3880) + GetPlaybackError());
+				ShowErrorMessage(StringLookup.Messages.GetString(3880) + GetSavingError());
 
 				if (GetProvider().GetBool(Defs.PN.ShutDown.ToString()))
 					Functions.Shutdown(false, true);
@@ -205,7 +205,7 @@ namespace FreeVideoDub
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleMouseActivity(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void OnSelectorMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (IsSeeking)
 			{
@@ -215,7 +215,7 @@ namespace FreeVideoDub
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        private void ResetHoverState(object sender, System.EventArgs e)
+        private void OnSelectorMouseLeave(object sender, System.EventArgs e)
 		{
 			if (IsSeeking)
 				IsSeeking=false;

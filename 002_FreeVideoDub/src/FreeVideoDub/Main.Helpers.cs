@@ -174,11 +174,11 @@ namespace FreeVideoDub
 		{
 			return ((Timer)e).Enabled;
 		}
-		internal static int GetPlaybackProgress()
+		internal static int GetSavingProgress()
 		{
 			return mmcoreWrapper.GetProgress();
 		}
-		internal static int GetPlaybackError()
+		internal static int GetSavingError()
 		{
 			return mmcoreWrapper.GetError();
 		}

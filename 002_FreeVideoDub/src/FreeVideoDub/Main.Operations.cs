@@ -18,7 +18,7 @@ namespace FreeVideoDub
 		/// <summary>
 		/// The scene search's sensitivity, set from the sensitivity menu.
 		/// </summary>
-		private enum SelectionMode
+		private enum SensitivityLevel
 		{
 			Low,
 			Medium,
@@ -29,7 +29,7 @@ namespace FreeVideoDub
 		private const double JumpStep = 1000;
 		private const double PageStep = 5000;
 
-		private SelectionMode Selection;
+		private SensitivityLevel sensitivityLevel;
 		// Selection start and end on the player's timeline, in milliseconds.
 		private ulong selectionStart;
 		private ulong selectionEnd;
@@ -41,7 +41,7 @@ namespace FreeVideoDub
 		private bool frameStepped;
 		private bool IsSeeking;
 		private bool ResumeAfterSeek;
-		private bool HasMedia;
+		private bool WasPaused;
 		private string sourcePath;
 		// NeedSaveToAVI, kept in the settings.
 		private bool needSaveToAvi;

@@ -24,7 +24,7 @@ namespace FreeVideoDub
 			toolTip.SetToolTip(goToEndButton, string.Format(StringLookup.Messages.slyjACeXUP(466), StringResources.GoToEnd));
 			toolTip.SetToolTip(scanPrevButton, string.Format(StringLookup.Messages.slyjACeXUP(488), StringResources.ScanPrevScene));
 			toolTip.SetToolTip(scanNextButton, string.Format(StringLookup.Messages.slyjACeXUP(506), StringResources.ScanNextScene));
-			toolTip.SetToolTip(sensitivityLabel, StringResources.Sensitivity);
+			toolTip.SetToolTip(sensitivityButton, StringResources.Sensitivity);
 			toolTip.SetToolTip(trimLeftButton, string.Format(StringLookup.Messages.slyjACeXUP(524), StringResources.TrimLeft));
 			toolTip.SetToolTip(trimRightButton, string.Format(StringLookup.Messages.slyjACeXUP(542), StringResources.TrimRight));
 			toolTip.SetToolTip(playSelectionButton, string.Format(StringLookup.Messages.slyjACeXUP(560), StringResources.PlaySelection));
@@ -37,9 +37,9 @@ namespace FreeVideoDub
 			toolTip.SetToolTip(shortcutsButton, StringResources.SeeShortcuts);
 			toolTip.SetToolTip(browseButton, StringResources.OpenFile);
 			toolTip.SetToolTip(outputFileButton, StringResources.OutputFile);
-			toolTip.SetToolTip(label1, StringResources.StartSelectionPosition);
+			toolTip.SetToolTip(startSelectionLabel, StringResources.StartSelectionPosition);
 			toolTip.SetToolTip(endSelectionLabel, StringResources.EndSelectionPosition);
-			toolTip.SetToolTip(label3, StringResources.SelectionDuration);
+			toolTip.SetToolTip(selectionDurationLabel, StringResources.SelectionDuration);
 			toolTip.SetToolTip(cursorPositionLabel, StringResources.CursorPosition);
 			toolTip.SetToolTip(totalDurationLabel, StringResources.TotalDuration);
 		}
