@@ -313,7 +313,7 @@ namespace FreeVideoDub
 
 				optionsForm.CheckUpdatesClicked+=new EventHandler<EventArgs>(OnCheckUpdatesRequested);
 
-				locMgr.Add((ILocalizable)optionsForm);
+				locMgr.Add(optionsForm);
 			}
 			return optionsForm;
 		}

@@ -214,7 +214,7 @@ namespace FreeVideoDub
 
 		private double GetSeekPosition()
 		{
-			return (double)TrimSelector.Position * GetPlayerDuration(mediaPlayer) / TrimSelector.Maximum;
+			return TrimSelector.Position * GetPlayerDuration(mediaPlayer) / TrimSelector.Maximum;
 		}
 
 		private string FormatTime(double milliseconds)

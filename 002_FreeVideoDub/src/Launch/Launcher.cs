@@ -56,7 +56,7 @@ namespace Launch
                 errorForm.ProgramPageUrlSubstring = DVDVideoSoft.Utils.Programs.GetProgramPageUrlSubstring(ProgramExeFileName);
                 SetFormIcon(errorForm, FreeVideoDub.Properties.Resources.FormIcon);
                 // A null owner is passed because no main window exists at this point.
-                errorForm.ShowModal((IWin32Window)null);
+                errorForm.ShowModal(null);
             }
 
             // A null form here means construction failed, and the application exits without
