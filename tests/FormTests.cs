@@ -96,7 +96,7 @@ namespace Tests
 				TextWriter error = Console.Error;
 				StringWriter log = new StringWriter();
 				Console.SetError(log);
-				App.Call(main, "HelpRequested", main, new HelpEventArgs(Point.Empty));
+				App.Call(main, "MainFormHelpRequested", main, new HelpEventArgs(Point.Empty));
 				Console.SetError(error);
 				Assert.Contains("Help page: freevideodub", log.ToString());
 				main.Close();

@@ -538,7 +538,7 @@ namespace FreeVideoDub {
             AddFormShownHandler(this, new System.EventHandler(this.CheckCodecSupport));
             AddControlDropHandler(this, new System.Windows.Forms.DragEventHandler(this.HandleDragDrop));
             AddControlDragEnterHandler(this, new System.Windows.Forms.DragEventHandler(this.HandleDragEnter));
-            AddControlHelpRequestedHandler(this, new System.Windows.Forms.HelpEventHandler(this.HelpRequested));
+            AddControlHelpRequestedHandler(this, new System.Windows.Forms.HelpEventHandler(this.MainFormHelpRequested));
             AddKeyUpHandler(this, new System.Windows.Forms.KeyEventHandler(this.HandleKeyShortcuts));
             AddResizeHandler(this, new System.EventHandler(this.OnFormResized));
             ResumeControlLayout(this.sensitivityContextMenu, false);

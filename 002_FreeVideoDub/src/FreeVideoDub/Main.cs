@@ -141,7 +141,7 @@ namespace FreeVideoDub
 			}
 		}
 
-		private void HelpRequested(object sender, HelpEventArgs hlpevent)
+		private void MainFormHelpRequested(object sender, HelpEventArgs hlpevent)
 		{
 			OnHelpRequested();
 		}
