@@ -246,10 +246,7 @@ namespace FreeVideoDub
 				PathBox.Text = OutputPath;
 				// The chosen folder is remembered as the output folder only when output is not
 				// tied to the input location.
-				if (!GetProvider().GetBool(SettingsManager.PN.OutputSameAsInput.ToString()))
-				{
-					GetProvider().Set(Defs.PN.OutputFolder.ToString(), Path.GetDirectoryName(OutputPath));
-				}
+				PrepareSaving();
 			}
 			Log.Info(StringLookup.Messages.slyjACeXUP(996));
 		}
